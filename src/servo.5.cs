@@ -925,7 +925,7 @@ namespace USB_Servo_Control
         {
             if (con == 1)
             {
-                if (s.IsOpen)
+                if (s.IsOpen && s.BytesToRead > 0)
                 {
                     txtReceive.Text += s.ReadExisting();
                 }

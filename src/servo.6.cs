@@ -184,6 +184,20 @@ namespace USB_Servo_Control
         }
 
         /// <summary>
+        /// Lists the saved layouts for comboBox4: the placeholder "-选择-" first, then the file
+        /// name of each *.rob in the program's folder, where comboBox4_SelectedIndexChanged reads
+        /// them from.
+        /// </summary>
+        private void second()
+        {
+            comboBox4.Items.Add("-选择-");
+            foreach (string file in Directory.GetFiles(System.Windows.Forms.Application.StartupPath, "*.rob"))
+            {
+                comboBox4.Items.Add(Path.GetFileName(file));
+            }
+        }
+
+        /// <summary>
         /// Returns the number after the (i+1)-th 'P' in a command string. It ends at the next '#',
         /// or at an 'S' found within 5 characters of the 'P', or at the end of the string. Example:
         /// "#1P1500#2P2000" gives 1500 for i = 0 (ended by '#') and 2000 for i = 1 (ended by the

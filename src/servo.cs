@@ -11,6 +11,28 @@ namespace USB_Servo_Control
 {
     public partial class servo : Form
     {     
+        public delegate void MyDelegate(Panel pan, Point value);
+        public delegate void MyDelegate_track(TrackBar track, int value);
+        public delegate void ShowProgressDelegate(int pos, int sum);
+
+        private Point pt;
+        private bool is_step = false;
+        private bool move = false;
+        private bool imed_post = true;
+        private int con = 0;
+        private int eeprom = 0;
+        private int ko = 0;
+        private int mask = 0;
+        private int ENGLISH = 0;
+        private int moveing = 0;
+
+        public servo()
+        {
+            InitializeComponent();
+            first();
+            second();
+        }
+
          //异步接收数据
 
         private void SynReceiveData(Object serialPortobj)

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using USB_Servo_Control;
+using Xunit;
+
+// One window and one serial port at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Drives the real window as a user would: each test gets a new servo(), shown on its own STA
+/// thread, and answers the message boxes and file dialogs its clicks open.
+/// </summary>
+static class Ui
+{
+    public static void Run(Action<servo> test)
+    {
+        Exception error = null;
+        var thread = new Thread(() =>
+        {
+            servo form = null;
+            try
+            {
+                form = new servo();
+                form.Show();
+                form.Activate();
+                Application.DoEvents();
+                test(form);
+            }
+            catch (Exception e)
+            {
+                error = e;
+            }
+            finally
+            {
+                if (form != null)
+                {
+                    Field<System.IO.Ports.SerialPort>(form, "s").Close();
+                    form.Dispose();
+                }
+            }
+        });
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        if (!thread.Join(TimeSpan.FromMinutes(3)))
+        {
+            throw new TimeoutException("the window did not finish");
+        }
+        if (error != null)
+        {
+            ExceptionDispatchInfo.Capture(error).Throw();
+        }
+    }
+
+    public static T Field<T>(servo form, string name)
+    {
+        return (T)typeof(servo).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    /// <summary>
+    /// Runs a step and answers every modal window it opens: a message box is closed and its text
+    /// returned; a file dialog gets the file name and is accepted, or is cancelled when file is
+    /// null.
+    /// </summary>
+    public static List<string> Answer(Action step, string file = null)
+    {
+        var messages = new List<string>();
+        var answered = new HashSet<Form>();
+        var timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (sender, e) =>
+        {
+            foreach (Form window in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (window is servo || !window.Visible || !answered.Add(window))
+                {
+                    continue;
+                }
+                FieldInfo text = window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null)
+                {
+                    lock (messages)
+                    {
+                        messages.Add((string)text.GetValue(window));
+                    }
+                    window.BeginInvoke((MethodInvoker)window.Close);
+                }
+                else if (file == null)
+                {
+                    ((Button)window.CancelButton).PerformClick();
+                }
+                else
+                {
+                    foreach (Control box in window.Controls)
+                    {
+                        if (box.GetType() == typeof(ComboBox) && ((ComboBox)box).DropDownStyle == ComboBoxStyle.DropDown)
+                        {
+                            box.Text = file;
+                        }
+                    }
+                    ((Button)window.AcceptButton).PerformClick();
+                }
+            }
+        };
+        timer.Start();
+        try
+        {
+            step();
+        }
+        finally
+        {
+            timer.Stop();
+        }
+        return messages;
+    }
+
+    /// <summary>Pumps the window's messages until the condition holds (at most 20 s).</summary>
+    public static void WaitFor(Func<bool> condition)
+    {
+        DateTime end = DateTime.Now.AddSeconds(20);
+        while (!condition())
+        {
+            if (DateTime.Now > end)
+            {
+                throw new TimeoutException("the window did not get there");
+            }
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    /// <summary>A file in the program's folder, where it keeps EEPROM.xml and its layouts.</summary>
+    public static string ProgramFile(string name)
+    {
+        return Path.Combine(Application.StartupPath, name);
+    }
+}
