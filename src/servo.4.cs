@@ -636,6 +636,34 @@ namespace USB_Servo_Control
         {
             getport();
         }
+        //连接端口,再按一次断开
+        private void button10_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (s.IsOpen)
+                {
+                    s.Close();
+                    con = 0;
+                }
+                else
+                {
+                    s.PortName = comboBox1.Text;
+                    s.BaudRate = Convert.ToInt32(comboBox3.Text);
+                    s.Open();
+                    con = 1;
+                }
+            }
+            catch (Exception er)
+            {
+                MessageBox.Show(er.Message);
+            }
+        }
+        //发送
+        private void button1_Click(object sender, EventArgs e)
+        {
+            st();
+        }
         private void getport()
         {
             RegistryKey keyCom = Registry.LocalMachine;

@@ -1499,6 +1499,7 @@ partial class servo
         this.label102.DoubleClick += this.label102_DoubleClick;
         this.lbl_range_31.DoubleClick += this.lbl_range_31_DoubleClick;
         this.panel31.MouseDoubleClick += this.panel31_MouseDoubleClick;
+        this.button1.Click += this.button1_Click;
         this.button2.Click += this.button2_Click;
         this.button3.Click += this.button3_Click;
         this.button4.Click += this.button4_Click;
@@ -1507,6 +1508,7 @@ partial class servo
         this.button7.Click += this.button7_Click;
         this.button8.Click += this.button8_Click;
         this.button9.Click += this.button9_Click;
+        this.button10.Click += this.button10_Click;
         this.button11.Click += this.button11_Click;
         this.button12.Click += this.button12_Click;
         this.button13.Click += this.button13_Click;

@@ -133,6 +133,37 @@ static class Ui
         }
     }
 
+    public static void DoubleClick(Control control)
+    {
+        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+    }
+
+    /// <summary>
+    /// Lists the ports (刷新), picks the board stand-in's port and connects (连接), starting with
+    /// an empty board log.
+    /// </summary>
+    public static void Connect(servo form)
+    {
+        File.WriteAllText(BoardLog, "");
+        Field<Button>(form, "button16").PerformClick();
+        Field<ComboBox>(form, "comboBox1").SelectedItem = Environment.GetEnvironmentVariable("SERVO_PORT");
+        Field<Button>(form, "button10").PerformClick();
+        Assert.True(Field<System.IO.Ports.SerialPort>(form, "s").IsOpen);
+    }
+
+    public static string BoardLog
+    {
+        get { return Environment.GetEnvironmentVariable("SERVO_LOG"); }
+    }
+
+    /// <summary>Waits until the board has logged the text, and returns the whole log.</summary>
+    public static string Logged(string text)
+    {
+        string log = "";
+        WaitFor(() => (log = File.ReadAllText(BoardLog)).Contains(text));
+        return log;
+    }
+
     /// <summary>A file in the program's folder, where it keeps EEPROM.xml and its layouts.</summary>
     public static string ProgramFile(string name)
     {
