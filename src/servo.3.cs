@@ -340,7 +340,9 @@ namespace USB_Servo_Control
                         // The track bars are set from the untrimmed values. The trim offsets from
                         // bias are applied only to the copy that goes to the port.
                         imed_track(s);
-                        is_step = false;
+                        // Cleared on the window's thread after the queued slider moves, so they
+                        // send no commands of their own.
+                        this.Invoke(new MethodInvoker(delegate { is_step = false; }));
                         s = bias(s);
                         go(s);
                         ShowProcess(i + 1, dataGridView1.Rows.Count - 1);

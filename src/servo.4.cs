@@ -162,13 +162,11 @@ namespace USB_Servo_Control
                 {
                   
                     // With checkBox5 set, the file is written next to the executable with no
-                    // dialog. The name is built from year, month, day, hour and second, so two
-                    // saves within the same minute-less stamp can produce the same name and
-                    // overwrite.
+                    // dialog. The name is built from year, month, day, hour, minute and second.
                     ds.WriteXml(
                           Application.StartupPath + "\\robot" + DateTime.Now.Year.ToString() + "_" +
                           DateTime.Now.Month + "_" + DateTime.Now.Day + "_" + DateTime.Now.Hour + "_" +
-                          DateTime.Now.Second + ".xml");
+                          DateTime.Now.Minute + "_" + DateTime.Now.Second + ".xml");
                 }
                  
                 if (comboBox5.SelectedItem.ToString() == "ENGLISH")
@@ -199,10 +197,8 @@ namespace USB_Servo_Control
         #region 打xml
         private void button9_Click(object sender, EventArgs e)
         {
-            // The dialog's result is not checked here. Only CheckFileExists and an empty FileName
-            // guard what follows.
-            openFileDialog1.ShowDialog(); 
-            if (openFileDialog1.CheckFileExists)
+            // Only a file chosen with OK is loaded, and an empty FileName is skipped.
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 if (openFileDialog1.FileName != "")
                 {

@@ -65,9 +65,9 @@ static class Ui
     /// <summary>
     /// Runs a step and answers every modal window it opens: a message box is closed and its text
     /// returned; a file dialog gets the file name and is accepted, or is cancelled when file is
-    /// null.
+    /// null. Waits for at least count message boxes (from any thread) before it returns.
     /// </summary>
-    public static List<string> Answer(Action step, string file = null)
+    public static List<string> Answer(Action step, string file = null, int count = 0)
     {
         var messages = new List<string>();
         var answered = new HashSet<Form>();
@@ -110,6 +110,7 @@ static class Ui
         try
         {
             step();
+            WaitFor(() => { lock (messages) { return messages.Count >= count; } });
         }
         finally
         {
