@@ -574,8 +574,8 @@ namespace USB_Servo_Control
 
 		private void button29_Click(object sender, EventArgs e)
 		{
-			this.openFileDialog1.ShowDialog();
-			if (this.openFileDialog1.CheckFileExists && this.openFileDialog1.FileName != "")
+			// Only a file chosen with OK is read.
+			if (this.openFileDialog1.ShowDialog() == DialogResult.OK && this.openFileDialog1.FileName != "")
 			{
 				DataSet dataSet = new DataSet();
 				dataSet.ReadXml(this.openFileDialog1.FileName);
@@ -844,11 +844,11 @@ namespace USB_Servo_Control
 		}
 
 		/// <summary>
-		/// This sets mask to 1 if either range box of any servo is enabled. It never sets mask back
-		/// to 0, so mask holds 1 until other code clears it.
+		/// This sets mask to 1 if either range box of any servo is enabled, and to 0 when none is.
 		/// </summary>
 		private void mask_choice()
 		{
+			this.mask = 0;
 			if (this.mask_x_0.Enabled || this.mask_d_0.Enabled)
 			{
 				this.mask = 1;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using USB_Servo_Control;
 using Xunit;
@@ -123,8 +122,7 @@ public class SequenceTests
     static void PlayRow(servo form, int row)
     {
         Select(Ui.Field<DataGridView>(form, "dataGridView1"), row);
-        typeof(DataGridView).GetMethod("OnRowHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Field<DataGridView>(form, "dataGridView1"),
-            new object[] { new DataGridViewCellMouseEventArgs(-1, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+        Ui.Raise(Ui.Field<DataGridView>(form, "dataGridView1"), "OnRowHeaderMouseClick", new DataGridViewCellMouseEventArgs(-1, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -49,7 +50,7 @@ public class SerialTests
         Ui.Run(form =>
         {
             Ui.Connect(form);
-            Ui.DoubleClick(Ui.Field<Label>(form, "label168"));
+            Ui.Raise(Ui.Field<Label>(form, "label168"), "OnDoubleClick", EventArgs.Empty);
             Ui.Field<NumericUpDown>(form, "numericUpDown_s7").Value = 20;
             Ui.Field<TrackBar>(form, "trackBar7").Value = 1600;
             Assert.EndsWith("#7 p 1620\r\n", Ui.Logged("#7 p 1620\r\n"));
@@ -79,7 +80,7 @@ public class SerialTests
         {
             Ui.Connect(form);
             NumericUpDown offset = Ui.Field<NumericUpDown>(form, "numericUpDown_s25");
-            Ui.DoubleClick(Ui.Field<Label>(form, "label120"));
+            Ui.Raise(Ui.Field<Label>(form, "label120"), "OnDoubleClick", EventArgs.Empty);
             Assert.True(offset.Enabled);
             Ui.Field<TrackBar>(form, "trackBar25").Value = 2000;
             offset.Value = -30;

@@ -134,9 +134,10 @@ static class Ui
         }
     }
 
-    public static void DoubleClick(Control control)
+    /// <summary>Raises a control's event as the mouse would, through its On method.</summary>
+    public static void Raise(Control control, string on, EventArgs args)
     {
-        typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
     }
 
     /// <summary>
