@@ -1058,7 +1058,7 @@ namespace USB_Servo_Control
                                     // Values are split into a high and a low byte, so they must be
                                     // between 0 and 65535. For example, 1500 gives 5,220.
                                     step_send = step_send + "," + Convert.ToString(b2 / 256) + "," + Convert.ToString(b2 % 256);
-                                    b_eeprom = 0;
+                                    b_eeprom = 2;
 
 
                                 }
@@ -1084,7 +1084,7 @@ namespace USB_Servo_Control
                                         // address plus 2 plus xh * 2.
                                         step_send = step_send + "EEW -" + System.Convert.ToString(eeprom_add + 3 + offset_num * 3 + b1 * line_num * 2 + b1 * 2 + xh * 2 + 2);
                                         step_send = step_send + "," + Convert.ToString(b / 256) + "," + Convert.ToString(b % 256);
-                                        b_eeprom = 0;
+                                        b_eeprom = 2;
                                     }
                                     else
                                     {

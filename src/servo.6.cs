@@ -325,15 +325,13 @@ namespace USB_Servo_Control
             dt.Rows[128][3] = 256;
             ds.Tables.Add(dt);
             txtstart.Text = "256";
-            // Selecting item 0 raises comboBox2_SelectedIndexChanged, which reads row 0 back. It
-            // runs before the file is written, so on a first run EEPROM_read still finds no file
-            // and warns.
+            file = System.Windows.Forms.Application.StartupPath + @"\EEPROM.xml";
+            ds.WriteXml(file);
+            // Selecting item 0 raises comboBox2_SelectedIndexChanged, which reads row 0 back.
             comboBox2.SelectedItem = comboBox2.Items[0];
             lbl_s.Text = "";
             lbl_e.Text = "";
             lbl_byte.Text = "";
-            file = System.Windows.Forms.Application.StartupPath + @"\EEPROM.xml";
-            ds.WriteXml(file);
             if (comboBox5.SelectedItem.ToString() == "ENGLISH")
             {
                 MessageBox.Show("EEPROM initialized successfully！", "System prompt");
