@@ -211,8 +211,7 @@ public class LayoutTests
     [Fact]
     public void CalibrationOpenCancelledChangesNothing()
     {
-        string file = Path.Combine(Path.GetTempPath(), "steps-cancel-test.xml");
-        File.WriteAllText(file, "<NewDataSet><Table1><ID>1</ID><Move> #0 P1000</Move><Time> T100</Time><position> POS0X=3Y=3</position></Table1><Table1 /></NewDataSet>");
+        string file = Ui.OneStepFile();
         try
         {
             Ui.Run(form =>

@@ -245,8 +245,7 @@ public class SequenceTests
     [Fact]
     public void OpenCancelledKeepsTheGrid()
     {
-        string file = Path.Combine(Path.GetTempPath(), "open-test.xml");
-        File.WriteAllText(file, "<NewDataSet><Table1><ID>1</ID><Move> #0 P1000</Move><Time> T100</Time><position> POS0X=3Y=3</position></Table1><Table1 /></NewDataSet>");
+        string file = Ui.OneStepFile();
         try
         {
             Ui.Run(form =>

@@ -40,7 +40,6 @@ static class Ui
             {
                 if (form != null)
                 {
-                    Field<System.IO.Ports.SerialPort>(form, "s").Close();
                     form.Dispose();
                 }
             }
@@ -83,10 +82,7 @@ static class Ui
                 FieldInfo text = window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
-                    lock (messages)
-                    {
-                        messages.Add((string)text.GetValue(window));
-                    }
+                    messages.Add((string)text.GetValue(window));
                     window.BeginInvoke((MethodInvoker)window.Close);
                 }
                 else if (file == null)
@@ -110,7 +106,7 @@ static class Ui
         try
         {
             step();
-            WaitFor(() => { lock (messages) { return messages.Count >= count; } });
+            WaitFor(() => messages.Count >= count);
         }
         finally
         {
@@ -164,6 +160,14 @@ static class Ui
         string log = "";
         WaitFor(() => (log = File.ReadAllText(BoardLog)).Contains(text));
         return log;
+    }
+
+    /// <summary>A saved sequence of one step (channel 0 at 1000), for the open dialogs.</summary>
+    public static string OneStepFile()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "one-step-test.xml");
+        File.WriteAllText(file, "<NewDataSet><Table1><ID>1</ID><Move> #0 P1000</Move><Time> T100</Time><position> POS0X=3Y=3</position></Table1><Table1 /></NewDataSet>");
+        return file;
     }
 
     /// <summary>A file in the program's folder, where it keeps EEPROM.xml and its layouts.</summary>
