@@ -1535,7 +1535,8 @@ partial class servo
         this.panel32.MouseDoubleClick += this.panel32_MouseDoubleClick;
         this.panel33.Paint += this.panel33_Paint;
         this.dataGridView1.RowEnter += this.dataGridView1_RowEnter;
-        this.dataGridView1.RowHeaderMouseClick += this.dataGridView1_RowHeaderMouseClick;
+        // Mono raises no RowHeaderMouseClick and keeps CurrentRow on a row-header click; MouseClick comes on both.
+        this.dataGridView1.MouseClick += (sender, e) => { DataGridView.HitTestInfo hit = this.dataGridView1.HitTest(e.X, e.Y); if (hit.Type == DataGridViewHitTestType.RowHeader) { this.dataGridView1.CurrentCell = this.dataGridView1.Rows[hit.RowIndex].Cells[0]; this.dataGridView1_RowHeaderMouseClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e)); } };
         this.checkedListBox1.ItemCheck += this.checkedListBox1_ItemCheck;
         this.checkBox6.CheckedChanged += this.checkBox6_CheckedChanged;
         this.comboBox1.SelectedIndexChanged += this.comboBox1_SelectedIndexChanged;

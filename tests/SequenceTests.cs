@@ -119,10 +119,16 @@ public class SequenceTests
         });
     }
 
+    /// <summary>Clicks the row's header as the mouse does, while the new-row line is current.</summary>
     static void PlayRow(servo form, int row)
     {
-        Select(Ui.Field<DataGridView>(form, "dataGridView1"), row);
-        Ui.Raise(Ui.Field<DataGridView>(form, "dataGridView1"), "OnRowHeaderMouseClick", new DataGridViewCellMouseEventArgs(-1, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+        DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView1");
+        Select(grid, grid.Rows.Count - 1);
+        Rectangle header = grid.GetRowDisplayRectangle(row, false);
+        var click = new MouseEventArgs(MouseButtons.Left, 1, header.X + grid.RowHeadersWidth / 2, header.Y + header.Height / 2, 0);
+        Ui.Raise(grid, "OnMouseDown", click);
+        Ui.Raise(grid, "OnMouseUp", click);
+        Ui.Raise(grid, "OnMouseClick", click);
     }
 
     [Fact]
