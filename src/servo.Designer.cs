@@ -1559,8 +1559,8 @@ partial class servo
     private void card(int n, out Panel panel, out Label name, out TrackBar track, out NumericUpDown p, out Label offset, out NumericUpDown bias, out Label range, out MaskedTextBox min, out MaskedTextBox max)
     {
         panel = new Panel { Location = new Point(3 + 124 * (n % 7), 3 + 85 * (n / 7)), Size = new Size(120, 82), BorderStyle = BorderStyle.FixedSingle };
-        name = new Label { Text = n + "号舵机", Location = new Point(2, 4), Size = new Size(62, 16) };
-        p = new NumericUpDown { Maximum = 2500, Minimum = 500, Value = 1500, Location = new Point(64, 1), Size = new Size(52, 20) };
+        name = new Label { Text = n + "号舵机", Location = new Point(2, 4), Size = new Size(68, 16) };
+        p = new NumericUpDown { Maximum = 2500, Minimum = 500, Value = 1500, Location = new Point(70, 1), Size = new Size(48, 20) };
         track = new TrackBar { Maximum = 2500, Minimum = 500, Value = 1500, TickStyle = TickStyle.None, AutoSize = false, Location = new Point(0, 22), Size = new Size(118, 22) };
         offset = new Label { Text = "偏差", Location = new Point(2, 46), Size = new Size(30, 16) };
         bias = new NumericUpDown { Maximum = 100, Minimum = -100, Enabled = false, Location = new Point(32, 43), Size = new Size(50, 20) };

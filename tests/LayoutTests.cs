@@ -238,7 +238,11 @@ public class LayoutTests
             Assert.Equal("Servo Controller", form.Text);
             Assert.Equal("Connect", Ui.Field<Button>(form, "button10").Text);
             Assert.Equal("Sequence", Ui.Field<DataGridView>(form, "dataGridView1").Columns[0].HeaderText);
-            Assert.Equal("No.31Servo", Ui.Field<Label>(form, "label103").Text);
+            Label caption = Ui.Field<Label>(form, "label103");
+            NumericUpDown position = Ui.Field<NumericUpDown>(form, "numericUpDown_p31");
+            Assert.Equal("No.31Servo", caption.Text);
+            Assert.True(caption.Width >= caption.PreferredWidth, "the caption wraps");
+            Assert.True(caption.Right <= position.Left && position.Right <= Ui.Field<Panel>(form, "panel31").ClientSize.Width);
             Assert.Equal(1, Ui.Field<int>(form, "ENGLISH"));
             language.SelectedItem = "繁体";
             Assert.Equal("連接", Ui.Field<Button>(form, "button10").Text);
