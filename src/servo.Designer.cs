@@ -1144,7 +1144,7 @@ partial class servo
         this.dataGridView1.Columns.Add("Column2", "动作");
         this.dataGridView1.Columns.Add("Column3", "时间");
         this.dataGridView1.Columns.Add("Column4", "图标位置");
-        this.dataGridView1.Columns[0].Width = 50;
+        this.dataGridView1.Columns[0].Width = 80;
         this.dataGridView1.Columns[1].Width = 300;
         this.dataGridView1.Columns[3].Width = 300;
         this.button4 = new Button { Text = "添加动作", Location = new Point(650, 570), Size = new Size(110, 28) };
@@ -1153,11 +1153,11 @@ partial class servo
         this.button5 = new Button { Text = "删除动作", Location = new Point(765, 602), Size = new Size(110, 28) };
         this.button24 = new Button { Text = "清除", Location = new Point(650, 634), Size = new Size(110, 28) };
         this.button2 = new Button { Text = "重置舵机", Location = new Point(765, 634), Size = new Size(110, 28) };
-        this.label52 = new Label { Text = "动作执行时间", Location = new Point(650, 671), Size = new Size(110, 20) };
-        this.numericUpDown_setp = new NumericUpDown { Maximum = 32767, Value = 1000, Location = new Point(765, 668), Size = new Size(110, 22) };
+        this.label52 = new Label { Text = "动作执行时间", Location = new Point(650, 671), Size = new Size(125, 20) };
+        this.numericUpDown_setp = new NumericUpDown { Maximum = 32767, Value = 1000, Location = new Point(780, 668), Size = new Size(95, 22) };
         this.checkBox1 = new CheckBox { Text = "时时", Location = new Point(650, 700), Size = new Size(70, 24) };
         this.checkBox4 = new CheckBox { Text = "循环", Location = new Point(720, 700), Size = new Size(70, 24) };
-        this.checkBox3 = new CheckBox { Text = "图标位置", Location = new Point(790, 700), Size = new Size(90, 24) };
+        this.checkBox3 = new CheckBox { Text = "图标位置", Location = new Point(790, 700), Size = new Size(105, 24) };
         this.button7 = new Button { Text = "运行", Location = new Point(650, 730), Size = new Size(110, 28) };
         this.button22 = new Button { Text = "停止", Location = new Point(765, 730), Size = new Size(110, 28) };
         this.checkBox5 = new CheckBox { Text = "快速保存", Location = new Point(650, 766), Size = new Size(110, 24) };
@@ -1176,17 +1176,17 @@ partial class servo
         this.comboBox5 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(580, 8), Size = new Size(95, 22) };
         this.comboBox5.Items.AddRange(new object[] { "简体", "繁体", "ENGLISH" });
         this.comboBox5.SelectedIndex = 0;
-        this.label56 = new Label { Text = "动作组", Location = new Point(8, 47), Size = new Size(60, 20) };
-        this.comboBox2 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(70, 44), Size = new Size(60, 22) };
+        this.label56 = new Label { Text = "动作组", Location = new Point(8, 47), Size = new Size(75, 20) };
+        this.comboBox2 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(85, 44), Size = new Size(60, 22) };
         for (int i = 0; i < 128; i++)
         {
             this.comboBox2.Items.Add(i);
         }
         this.comboBox2.SelectedIndex = 0;
-        this.button23 = new Button { Text = ">>", Location = new Point(136, 42), Size = new Size(36, 26) };
-        this.label54 = new Label { Text = "开始地址", Location = new Point(184, 47), Size = new Size(70, 20) };
-        this.txtstart = new TextBox { Text = "256", Location = new Point(256, 44), Size = new Size(70, 22) };
-        this.checkBox6 = new CheckBox { Location = new Point(340, 44), Size = new Size(24, 24) };
+        this.button23 = new Button { Text = ">>", Location = new Point(151, 42), Size = new Size(36, 26) };
+        this.label54 = new Label { Text = "开始地址", Location = new Point(199, 47), Size = new Size(80, 20) };
+        this.txtstart = new TextBox { Text = "256", Location = new Point(281, 44), Size = new Size(70, 22) };
+        this.checkBox6 = new CheckBox { Location = new Point(365, 44), Size = new Size(24, 24) };
         this.label180 = new Label { Text = "开始", Location = new Point(8, 81), Size = new Size(40, 20) };
         this.lbl_s = new Label { Location = new Point(50, 78), Size = new Size(60, 22), BorderStyle = BorderStyle.Fixed3D };
         this.label186 = new Label { Text = "结束", Location = new Point(120, 81), Size = new Size(40, 20) };
@@ -1546,6 +1546,8 @@ partial class servo
         this.comboBox4.MouseDown += this.comboBox4_MouseDown;
         this.comboBox4.MouseMove += this.comboBox4_MouseMove;
         this.comboBox5.SelectedIndexChanged += this.comboBox5_SelectedIndexChanged;
+        // Mono does not repaint the column headers when their text changes.
+        this.comboBox5.SelectedIndexChanged += (sender, e) => this.dataGridView1.Invalidate();
         this.label53.Click += this.label53_Click;
         this.timer2.Tick += this.timer2_Tick;
         this.backgroundWorker1.DoWork += this.backgroundWorker1_DoWork;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -17,6 +18,11 @@ public class LayoutTests
     static bool[] Shown(servo form)
     {
         return Enumerable.Range(0, 32).Select(n => Ui.Field<Panel>(form, "panel" + n).Visible).ToArray();
+    }
+
+    static IEnumerable<Control> All(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(child => All(child).Prepend(child));
     }
 
     static void Drag(Panel card, Point from, Point to)
@@ -234,14 +240,24 @@ public class LayoutTests
         Ui.Run(form =>
         {
             ComboBox language = Ui.Field<ComboBox>(form, "comboBox5");
+            DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView1");
+            var repainted = new List<Rectangle>();
+            grid.Invalidated += (sender, e) => repainted.Add(e.InvalidRect);
             language.SelectedItem = "ENGLISH";
+            Assert.Contains(repainted, area => area.IntersectsWith(new Rectangle(0, 0, grid.Width, grid.ColumnHeadersHeight)));
             Assert.Equal("Servo Controller", form.Text);
             Assert.Equal("Connect", Ui.Field<Button>(form, "button10").Text);
-            Assert.Equal("Sequence", Ui.Field<DataGridView>(form, "dataGridView1").Columns[0].HeaderText);
+            Assert.Equal("Sequence", grid.Columns[0].HeaderText);
+            Assert.True(grid.Columns[0].Width >= TextRenderer.MeasureText("Sequence", grid.Font).Width + 10, "the column caption is cut");
             Label caption = Ui.Field<Label>(form, "label103");
             NumericUpDown position = Ui.Field<NumericUpDown>(form, "numericUpDown_p31");
             Assert.Equal("No.31Servo", caption.Text);
-            Assert.True(caption.Width >= caption.PreferredWidth, "the caption wraps");
+            foreach (Label label in All(form).OfType<Label>())
+            {
+                Assert.True(label.Width >= label.PreferredWidth, label.Text + " wraps");
+            }
+            CheckBox icon = Ui.Field<CheckBox>(form, "checkBox3");
+            Assert.True(icon.Width >= TextRenderer.MeasureText(icon.Text, icon.Font).Width + 20, "the check box caption wraps");
             Assert.True(caption.Right <= position.Left && position.Right <= Ui.Field<Panel>(form, "panel31").ClientSize.Width);
             Assert.Equal(1, Ui.Field<int>(form, "ENGLISH"));
             language.SelectedItem = "繁体";
