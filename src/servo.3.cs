@@ -296,11 +296,11 @@ namespace USB_Servo_Control
         }
         /// <summary>
         /// Stops playback. The worker thread checks this flag only at the start of each step, so
-        /// the step already running, including its sleep, finishes first.
+        /// the step already running, including its sleep, finishes first. moveing stays 1 until
+        /// that thread ends, so a start click in the meantime does nothing.
         /// </summary>
         private void button22_Click(object sender, EventArgs e)
         {
-            moveing = 0;
             move = false;
         }
         /// <summary>
@@ -331,7 +331,8 @@ namespace USB_Servo_Control
                     if (move == true)
                     {
 
-                        dataGridView1.Rows[i].Selected = true;
+                        // Grid rows are selected on the window's thread, not on this one.
+                        this.Invoke(new MethodInvoker(delegate { dataGridView1.Rows[i].Selected = true; }));
                         // The command is built as the servo part, a space, then " T<ms>", followed
                         // by CR LF. The line ending is what terminates the command sent over the
                         // serial port.
@@ -388,7 +389,7 @@ namespace USB_Servo_Control
                     MessageBox.Show("运行结束！", "系统提示");
                 }
             }
-            dataGridView1.Rows[0].Selected = true;
+            this.Invoke(new MethodInvoker(delegate { dataGridView1.Rows[0].Selected = true; }));
             // Cleared last, which allows the next start click to launch a new thread.
             moveing = 0;
         }

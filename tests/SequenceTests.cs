@@ -104,6 +104,9 @@ public class SequenceTests
             Ui.Field<NumericUpDown>(form, "numericUpDown_s2").Value = 20;
             Ui.Connect(form);
             ToolStripProgressBar progress = Ui.Field<ToolStripProgressBar>(form, "toolStripProgressBar1");
+            DataGridView grid = Ui.Field<DataGridView>(form, "dataGridView1");
+            bool selectedOffThread = false;
+            grid.SelectionChanged += (sender, e) => selectedOffThread |= grid.InvokeRequired;
             int most = 0;
             var messages = Ui.Answer(() =>
             {
@@ -116,6 +119,8 @@ public class SequenceTests
             Assert.Equal(900, Ui.Field<TrackBar>(form, "trackBar11").Value);
             Assert.True(most >= 50);
             Assert.Equal(0, progress.Value);
+            Assert.True(grid.Rows[1].Selected);
+            Assert.False(selectedOffThread);
         });
     }
 
@@ -137,15 +142,24 @@ public class SequenceTests
         Ui.Run(form =>
         {
             Pose(form);
+            // Steps of 1 s, so that the clicks below come while a step waits.
+            Ui.Field<NumericUpDown>(form, "numericUpDown_setp").Value = 1000;
             Ui.Field<Button>(form, "button4").PerformClick();
             Ui.Field<CheckBox>(form, "checkBox4").Checked = true;
             Ui.Connect(form);
+            string sent = "";
             var messages = Ui.Answer(() =>
             {
                 Ui.Field<Button>(form, "button7").PerformClick();
                 Ui.WaitFor(() => File.ReadAllText(Ui.BoardLog).Split('T').Length > 3);
                 Ui.Field<Button>(form, "button22").PerformClick();
+                sent = File.ReadAllText(Ui.BoardLog);
+                // Run again while the stopped step still waits: no second run may start.
+                Ui.Field<Button>(form, "button7").PerformClick();
+                Ui.WaitFor(() => Ui.Field<int>(form, "moveing") == 0 || File.ReadAllText(Ui.BoardLog) != sent);
+                Ui.Field<Button>(form, "button22").PerformClick();
             }, count: 2);
+            Assert.Equal(sent, File.ReadAllText(Ui.BoardLog));
             Assert.Equal(new[] { "己停止！", "运行结束！" }, messages);
         });
     }
@@ -162,7 +176,7 @@ public class SequenceTests
             Ui.Field<DataGridView>(form, "dataGridView1").Rows[0].Cells[3].Value = " POS10X=300Y=400 POS1X=100Y=200";
             Ui.Field<CheckBox>(form, "checkBox3").Checked = true;
             Ui.Answer(() => Ui.Field<Button>(form, "button7").PerformClick(), count: 1);
-            Ui.WaitFor(() => Ui.Field<Panel>(form, "panel1").Location == new Point(100, 200));
+            Ui.WaitFor(() => Ui.Field<Panel>(form, "panel1").Location == new Point(100, 200) && Ui.Field<int>(form, "moveing") == 0);
             Assert.Equal(new Point(300, 400), Ui.Field<Panel>(form, "panel10").Location);
             Assert.Equal(new Point(251, 3), Ui.Field<Panel>(form, "panel2").Location);
         });
