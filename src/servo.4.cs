@@ -430,9 +430,24 @@ namespace USB_Servo_Control
         //下载动作组到控制器 
         private void button14_Click(object sender, EventArgs e)
         {
+            // Like the other board buttons, nothing is written until a port is connected.
+            if (con != 1 || !s.IsOpen)
+            {
+                if (comboBox5.SelectedItem.ToString() == "ENGLISH")
+                {
+                    MessageBox.Show("Haven't connect", "System prompt");
+                }
+                else
+                {
+                    MessageBox.Show("还未连接！");
+                }
+                return;
+            }
              
             int start = 256;  
-            int end = Convert.ToInt32(txtstart.Text.ToString());
+            // Not used by this fixed group; a start address that is not a number is ignored.
+            int end;
+            int.TryParse(txtstart.Text.ToString(), out end);
             string sendstr = "";
             byte[] WriteByte;
             int execute_id = Convert.ToInt32(comboBox2.Text);

@@ -960,7 +960,21 @@ namespace USB_Servo_Control
                             // throws.
                             int[] a = new int[32];
                             int bytes = 0;//存储大小
-                            int start_eeprom = Convert.ToInt32(txtstart.Text);//开始地址 
+                            int start_eeprom;//开始地址 
+                            // A start address that is not a number is refused like one out of
+                            // range.
+                            if (!int.TryParse(txtstart.Text, out start_eeprom))
+                            {
+                                if (comboBox5.SelectedItem.ToString() == "ENGLISH")
+                                {
+                                    MessageBox.Show("Crossing the line failure！", "System prompt");
+                                }
+                                else
+                                {
+                                    MessageBox.Show("越界失败！");
+                                }
+                                return;
+                            }
                             // The number of servos in the action is taken from row 0 only. Every
                             // other row is expected to list the same servos in the same order.
                             int offset_num = sum(dataGridView1.Rows[0].Cells[1].Value.ToString());      //偏移量个数

@@ -749,12 +749,13 @@ namespace USB_Servo_Control
         }
 
         /// <summary>
-        /// Moves to the next block and fires its read through SelectedIndexChanged. It needs an
-        /// item after the current one.
+        /// Moves to the next block and fires its read through SelectedIndexChanged. At the last
+        /// block, 127, it stays where it is.
         /// </summary>
         private void button23_Click(object sender, EventArgs e)
         {
-            comboBox2.SelectedItem = comboBox2.Items[comboBox2.SelectedIndex + 1];
+            if (comboBox2.SelectedIndex != 127)//避免动作编号超出127
+                comboBox2.SelectedItem = comboBox2.Items[comboBox2.SelectedIndex + 1];
         }
 
         /// <summary>

@@ -134,12 +134,13 @@ namespace USB_Servo_Control
 
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
-            // Builds a "#2 p" command from trackBar0's value, without a per-channel offset. It
-            // writes without first checking IsOpen.
-            textBox1.Text = "#2 p "+Convert.ToString(trackBar0.Value)+"\r\n";
+            // Builds a "#1 p" command from trackBar1's value, without a per-channel offset. It
+            // writes only while the port is open.
+            textBox1.Text = "#1 p "+Convert.ToString(trackBar1.Value)+"\r\n";
             Byte[] bytes;
             bytes = System.Text.Encoding.ASCII.GetBytes(textBox1.Text);
-            s.Write(bytes, 0, textBox1.Text.Length);
+            if (s.IsOpen == true)
+                s.Write(bytes, 0, textBox1.Text.Length);
         }
        
         /// <summary>

@@ -92,6 +92,9 @@ public class EepromTests : IDisposable
             Click(form, "button23");
             Assert.Equal(7, groups.SelectedIndex);
             Assert.Equal(new[] { "120", "300", "45" }, new[] { "lbl_s", "lbl_e", "lbl_byte" }.Select(l => Ui.Field<Label>(form, l).Text));
+            groups.SelectedIndex = 127;
+            Click(form, "button23");
+            Assert.Equal(127, groups.SelectedIndex);
             Store(0, "256");
         });
         Ui.Run(form =>
@@ -172,6 +175,7 @@ public class EepromTests : IDisposable
     {
         Ui.Run(form =>
         {
+            Assert.Equal(new[] { "还未连接！" }, Ui.Answer(() => Click(form, "button14")));
             Ui.Connect(form);
             Ui.Answer(() => Ui.Field<ComboBox>(form, "comboBox2").SelectedIndex = 2);
             Assert.Equal(new[] { "下载成功OK！" }, Ui.Answer(() => Click(form, "button14")));
