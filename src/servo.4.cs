@@ -157,6 +157,12 @@ namespace USB_Servo_Control
                         }
                         ds.WriteXml(saveFileDialog1.FileName.Trim());                        
                     }
+                    else
+                    {
+                        // Cancelled: nothing is written, so no success is shown.
+                        ShowProcess(0, 1);
+                        return;
+                    }
                 }
                 else
                 {
@@ -679,13 +685,13 @@ namespace USB_Servo_Control
         {
             RegistryKey keyCom = Registry.LocalMachine;
             RegistryKey hardware = keyCom.OpenSubKey("HARDWARE");
-            RegistryKey myDevicemap = hardware.OpenSubKey("DEVICEMAP");
-            RegistryKey mySerialcomm = myDevicemap.OpenSubKey("SERIALCOMM");
+            RegistryKey myDevicemap = hardware?.OpenSubKey("DEVICEMAP");
+            RegistryKey mySerialcomm = myDevicemap?.OpenSubKey("SERIALCOMM");
             try
             {
                 // The values under SERIALCOMM hold the port names, such as COM3. If this key is
-                // missing, the OpenSubKey chain returns null, the exception is swallowed and the
-                // list stays unchanged.
+                // missing, there are no ports: the OpenSubKey chain returns null, the exception is
+                // swallowed and the list is cleared.
                 string[] sSubKeys = mySerialcomm.GetValueNames();
                 int valueCount = mySerialcomm.ValueCount;
                 comboBox1.Items.Clear();
@@ -696,7 +702,13 @@ namespace USB_Servo_Control
             }
             catch
             {
-
+                comboBox1.Items.Clear();
+            }
+            finally
+            {
+                mySerialcomm?.Close();
+                myDevicemap?.Close();
+                hardware?.Close();
             }
         }
         #endregion

@@ -583,13 +583,20 @@ namespace USB_Servo_Control
 				// command to the board while the 32 offsets are filled in. Posting is turned back
 				// on once the whole file is applied.
 				this.imed_post = false;
-				for (int i = 0; i < 32; i++)
+				try
 				{
-					// Column 1 is Bias and columns 2 and 3 are Pmin and Pmax, the order
-					// button32_Click writes. A file with fewer than 32 rows stops the loop with an
-					// exception.
-					this.set_bias(i, Convert.ToInt32(dataSet.Tables[0].Rows[i][1]));
-					this.set_range(i, Convert.ToInt32(dataSet.Tables[0].Rows[i][2]), Convert.ToInt32(dataSet.Tables[0].Rows[i][3]));
+					for (int i = 0; i < 32; i++)
+					{
+						// Column 1 is Bias and columns 2 and 3 are Pmin and Pmax, the order
+						// button32_Click writes. A file with fewer than 32 rows, or another kind of
+						// file, stops the loop with its error shown, and posting is turned back on.
+						this.set_bias(i, Convert.ToInt32(dataSet.Tables[0].Rows[i][1]));
+						this.set_range(i, Convert.ToInt32(dataSet.Tables[0].Rows[i][2]), Convert.ToInt32(dataSet.Tables[0].Rows[i][3]));
+					}
+				}
+				catch (Exception er)
+				{
+					MessageBox.Show(er.Message);
 				}
 				this.imed_post = true;
 			}

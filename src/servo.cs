@@ -121,14 +121,14 @@ namespace USB_Servo_Control
              if (s.IsOpen == true)
              {
                  Byte[] bytes;
-                 // The line ending is appended to the text box itself. Calling this again resends
-                 // the old text plus a second "\r\n", so the endings add up.
-                 textBox1.Text=textBox1.Text+"\r\n";
-                 bytes = System.Text.Encoding.ASCII.GetBytes(textBox1.Text);
+                 // The line ending is added to the text sent, not to the text box, so sending
+                 // again sends the same command.
+                 string text=textBox1.Text+"\r\n";
+                 bytes = System.Text.Encoding.ASCII.GetBytes(text);
                  // Passing the character count as the byte count holds because ASCII encodes one
                  // byte per character. Non-ASCII characters are encoded as '?' and still take one
                  // byte, so the count still matches.
-                 s.Write(bytes, 0, textBox1.Text.Length);
+                 s.Write(bytes, 0, text.Length);
              }    
          }
 

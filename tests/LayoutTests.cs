@@ -215,7 +215,7 @@ public class LayoutTests
     }
 
     [Fact]
-    public void CalibrationOpenCancelledChangesNothing()
+    public void CalibrationOpenOfNoCalibrationFileChangesNothing()
     {
         string file = Ui.OneStepFile();
         try
@@ -226,6 +226,11 @@ public class LayoutTests
                 Ui.Field<NumericUpDown>(form, "numericUpDown_s2").Value = 9;
                 Ui.Answer(() => Ui.Field<Button>(form, "button29").PerformClick());
                 Assert.Equal(9, Ui.Field<NumericUpDown>(form, "numericUpDown_s2").Value);
+                Ui.Connect(form);
+                // A step file is no calibration file: its error is shown, and offsets are sent again.
+                Assert.Single(Ui.Answer(() => Ui.Field<Button>(form, "button29").PerformClick(), file, 1));
+                Ui.Field<NumericUpDown>(form, "numericUpDown_s2").Value = 4;
+                Ui.Logged("#2 p 1504\r\n");
             });
         }
         finally
