@@ -364,13 +364,15 @@ namespace USB_Servo_Control
                     }
                     else
                     {
+                        // Messages too are shown on the window's thread: under Mono, text drawn on
+                        // two threads at once can bring the program down.
                         if (ENGLISH == 1)
                         {
-                            MessageBox.Show("Stoped！", "System prompt");
+                            this.Invoke(new MethodInvoker(delegate { MessageBox.Show("Stoped！", "System prompt"); }));
                         }
                         else
                         {
-                            MessageBox.Show("己停止！", "系统提示");
+                            this.Invoke(new MethodInvoker(delegate { MessageBox.Show("己停止！", "系统提示"); }));
                         }
                         break;
                     }
@@ -382,11 +384,11 @@ namespace USB_Servo_Control
                 ShowProcess(0, 1);
                 if (ENGLISH == 1)
                 {
-                    MessageBox.Show("End of the run！", "System prompt");
+                    this.Invoke(new MethodInvoker(delegate { MessageBox.Show("End of the run！", "System prompt"); }));
                 }
                 else
                 {
-                    MessageBox.Show("运行结束！", "系统提示");
+                    this.Invoke(new MethodInvoker(delegate { MessageBox.Show("运行结束！", "系统提示"); }));
                 }
             }
             this.Invoke(new MethodInvoker(delegate { dataGridView1.Rows[0].Selected = true; }));

@@ -64,7 +64,8 @@ static class Ui
     /// <summary>
     /// Runs a step and answers every modal window it opens: a message box is closed and its text
     /// returned; a file dialog gets the file name and is accepted, or is cancelled when file is
-    /// null. Waits for at least count message boxes (from any thread) before it returns.
+    /// null. Waits for at least count message boxes (from any thread) before it returns; the text
+    /// of one shown off the window's thread comes back marked so.
     /// </summary>
     public static List<string> Answer(Action step, string file = null, int count = 0)
     {
@@ -82,7 +83,7 @@ static class Ui
                 FieldInfo text = window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
-                    messages.Add((string)text.GetValue(window));
+                    messages.Add((string)text.GetValue(window) + (window.InvokeRequired ? " (off the window's thread)" : ""));
                     window.BeginInvoke((MethodInvoker)window.Close);
                 }
                 else if (file == null)
