@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -13,15 +14,38 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Drives the real window as a user would: each test gets a new servo(), shown on its own STA
-/// thread, and answers the message boxes and file dialogs its clicks open.
+/// Drives the real window as a user would: each test gets a new servo(), shown on the one window
+/// thread (STA), and answers the message boxes and file dialogs its clicks open.
 /// </summary>
 static class Ui
 {
+    /// <summary>
+    /// One STA thread shows every test's window in turn: under Mono, a new window thread for each
+    /// test brings the test host down now and then.
+    /// </summary>
+    static readonly BlockingCollection<Action> windows = StartWindowThread();
+
+    static BlockingCollection<Action> StartWindowThread()
+    {
+        var queue = new BlockingCollection<Action>();
+        var thread = new Thread(() =>
+        {
+            foreach (Action show in queue.GetConsumingEnumerable())
+            {
+                show();
+            }
+        });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        return queue;
+    }
+
     public static void Run(Action<servo> test)
     {
         Exception error = null;
-        var thread = new Thread(() =>
+        var done = new ManualResetEventSlim();
+        windows.Add(() =>
         {
             servo form = null;
             try
@@ -42,11 +66,10 @@ static class Ui
                 {
                     form.Dispose();
                 }
+                done.Set();
             }
         });
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        if (!thread.Join(TimeSpan.FromMinutes(3)))
+        if (!done.Wait(TimeSpan.FromMinutes(3)))
         {
             throw new TimeoutException("the window did not finish");
         }
