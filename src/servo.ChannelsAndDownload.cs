@@ -977,7 +977,7 @@ namespace USB_Servo_Control
                             }
                             // The number of servos in the action is taken from row 0 only. Every
                             // other row is expected to list the same servos in the same order.
-                            int offset_num = sum(dataGridView1.Rows[0].Cells[1].Value.ToString());      //偏移量个数
+                            int offset_num = servo_count(dataGridView1.Rows[0].Cells[1].Value.ToString());      //偏移量个数
                             int step_num = dataGridView1.Rows.Count - 1;       //步数
                             int eeprom_add = Convert.ToInt32(txtstart.Text.ToString());//存储地址
                             string addr_send = "";//写入地址
@@ -1007,7 +1007,7 @@ namespace USB_Servo_Control
 
                                 // Each servo takes 3 bytes: its offset value followed by two 255
                                 // fill bytes.
-                                b = sort(dataGridView1.Rows[0].Cells[1].Value.ToString(), i);      //偏移量0  
+                                b = servo_number(dataGridView1.Rows[0].Cells[1].Value.ToString(), i);      //偏移量0  
                                 a[i] = b;
 
                                 // No EEW line carries more than 30 data bytes, which is 10 servos.
@@ -1155,12 +1155,12 @@ namespace USB_Servo_Control
                                 WriteBuffer = System.Text.Encoding.ASCII.GetBytes(addr_send);
                                 s.Write(WriteBuffer, 0, addr_send.Length);
 
-                                ShowProcess(1, 4);
+                                ShowProgress(1, 4);
 
                                 WriteBuffer = System.Text.Encoding.ASCII.GetBytes(first_send);
                                 s.Write(WriteBuffer, 0, first_send.Length);
 
-                                ShowProcess(2, 4);
+                                ShowProgress(2, 4);
 
                                 // Each line is followed by a 20 ms pause so the board can finish
                                 // one EEPROM write before the next arrives. These sleeps run on
@@ -1202,7 +1202,7 @@ namespace USB_Servo_Control
                                     System.Threading.Thread.Sleep(20);
                                 }
 
-                                ShowProcess(3, 4);
+                                ShowProgress(3, 4);
 
 
 
@@ -1232,7 +1232,7 @@ namespace USB_Servo_Control
 
                                     System.Threading.Thread.Sleep(20);
                                 }
-                                ShowProcess(4, 4);
+                                ShowProgress(4, 4);
 
                                 // Shows the size and the first and last addresses the action used.
                                 lbl_byte.Text = bytes.ToString();
@@ -1269,7 +1269,7 @@ namespace USB_Servo_Control
 
 
                                 // Resets the progress display once the success message is closed.
-                                ShowProcess(0, 4);
+                                ShowProgress(0, 4);
 
 
                             }

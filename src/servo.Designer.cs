@@ -483,7 +483,7 @@ partial class servo
             }
             else if (comboBox5.SelectedItem.ToString() == "繁体")
             {
-                this.button_change_();
+                this.button_change_traditional();
                 ENGLISH = 0;
             }
             else
@@ -686,7 +686,7 @@ partial class servo
         this.label103.Text = "31号舵机";
     }
     
-     private void button_change_()
+     private void button_change_traditional()
     {
         this.button16.Text = "刷新";
         this.label192.Text = "速度";

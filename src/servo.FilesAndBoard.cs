@@ -22,38 +22,38 @@ namespace USB_Servo_Control
                
                             switch (k)
                             {
-                                case 0: trackBar0.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar0, pwm }); break;
-                                case 1: trackBar1.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar1, pwm }); break;
-                                case 2: trackBar2.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar2,pwm }); break;
-                                case 3: trackBar3.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar3,pwm }); break;
-                                case 4: trackBar4.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar4,pwm }); break;
-                                case 5: trackBar5.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar5,pwm }); break;
-                                case 6: trackBar6.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar6,pwm }); break;
-                                case 7: trackBar7.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar7,pwm }); break;
-                                case 8: trackBar8.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar8,pwm }); break;
-                                case 9: trackBar9.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar9,pwm }); break;
-                                case 10: trackBar10.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar10,pwm }); break;
-                                case 11: trackBar11.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar11,pwm }); break;
-                                case 12: trackBar12.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar12,pwm }); break;
-                                case 13: trackBar13.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar13,pwm }); break;
-                                case 14: trackBar14.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar14,pwm }); break;
-                                case 15: trackBar15.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar15,pwm }); break;
-                                case 16: trackBar16.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar16,pwm }); break;
-                                case 17: trackBar17.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar17,pwm }); break;
-                                case 18: trackBar18.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar18,pwm }); break;
-                                case 19: trackBar19.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar19,pwm });break;
-                                case 20: trackBar20.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar20,pwm }); break;
-                                case 21: trackBar21.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar21,pwm });break;
-                                case 22: trackBar22.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar22,pwm });break;
-                                case 23: trackBar23.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar23,pwm });break;
-                                case 24: trackBar24.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar24,pwm });break;
-                                case 25: trackBar25.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar25,pwm });break;
-                                case 26: trackBar26.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar26,pwm });break;
-                                case 27: trackBar27.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar27,pwm });break;
-                                case 28: trackBar28.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar28,pwm });break;
-                                case 29: trackBar29.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar29,pwm });break;
-                                case 30: trackBar30.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar30,pwm });break;
-                                case 31: trackBar31.BeginInvoke(new MyDelegate_track(TracklValue), new object[] { trackBar31,pwm }); break;
+                                case 0: trackBar0.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar0, pwm }); break;
+                                case 1: trackBar1.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar1, pwm }); break;
+                                case 2: trackBar2.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar2,pwm }); break;
+                                case 3: trackBar3.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar3,pwm }); break;
+                                case 4: trackBar4.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar4,pwm }); break;
+                                case 5: trackBar5.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar5,pwm }); break;
+                                case 6: trackBar6.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar6,pwm }); break;
+                                case 7: trackBar7.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar7,pwm }); break;
+                                case 8: trackBar8.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar8,pwm }); break;
+                                case 9: trackBar9.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar9,pwm }); break;
+                                case 10: trackBar10.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar10,pwm }); break;
+                                case 11: trackBar11.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar11,pwm }); break;
+                                case 12: trackBar12.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar12,pwm }); break;
+                                case 13: trackBar13.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar13,pwm }); break;
+                                case 14: trackBar14.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar14,pwm }); break;
+                                case 15: trackBar15.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar15,pwm }); break;
+                                case 16: trackBar16.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar16,pwm }); break;
+                                case 17: trackBar17.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar17,pwm }); break;
+                                case 18: trackBar18.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar18,pwm }); break;
+                                case 19: trackBar19.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar19,pwm });break;
+                                case 20: trackBar20.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar20,pwm }); break;
+                                case 21: trackBar21.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar21,pwm });break;
+                                case 22: trackBar22.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar22,pwm });break;
+                                case 23: trackBar23.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar23,pwm });break;
+                                case 24: trackBar24.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar24,pwm });break;
+                                case 25: trackBar25.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar25,pwm });break;
+                                case 26: trackBar26.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar26,pwm });break;
+                                case 27: trackBar27.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar27,pwm });break;
+                                case 28: trackBar28.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar28,pwm });break;
+                                case 29: trackBar29.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar29,pwm });break;
+                                case 30: trackBar30.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar30,pwm });break;
+                                case 31: trackBar31.BeginInvoke(new TrackValueDelegate(TrackValue), new object[] { trackBar31,pwm }); break;
                                  
                             }
                         }
@@ -129,7 +129,7 @@ namespace USB_Servo_Control
                     dt.Rows[i][3] = dataGridView1.Rows[i].Cells[3].Value;
                     // Progress is reported as rows done out of the total. The last call resets it
                     // to 0 of 1 once saving is finished.
-                    ShowProcess(i + 1, dataGridView1.Rows.Count);
+                    ShowProgress(i + 1, dataGridView1.Rows.Count);
                 }
                 ds.Tables.Add(dt);
                 if (!checkBox5.Checked)
@@ -160,7 +160,7 @@ namespace USB_Servo_Control
                     else
                     {
                         // Cancelled: nothing is written, so no success is shown.
-                        ShowProcess(0, 1);
+                        ShowProgress(0, 1);
                         return;
                     }
                 }
@@ -184,7 +184,7 @@ namespace USB_Servo_Control
                     MessageBox.Show("保存成功！", "系统提示");
                 }
               
-                ShowProcess(0, 1);
+                ShowProgress(0, 1);
             }
             else
             {

@@ -166,7 +166,7 @@ namespace USB_Servo_Control
         /// rows: row 128 is the parameter row whose START column becomes txtstart, and row 0's
         /// START, END and BYTE fill the block labels.
         /// </summary>
-        private void first()
+        private void EEPROM_restore()
         {
             string file;
             file = System.Windows.Forms.Application.StartupPath + @"\EEPROM.xml";
@@ -188,7 +188,7 @@ namespace USB_Servo_Control
         /// name of each *.rob in the program's folder, where comboBox4_SelectedIndexChanged reads
         /// them from.
         /// </summary>
-        private void second()
+        private void list_layouts()
         {
             comboBox4.Items.Add("-选择-");
             foreach (string file in Directory.GetFiles(System.Windows.Forms.Application.StartupPath, "*.rob"))
@@ -244,7 +244,7 @@ namespace USB_Servo_Control
         /// the decrement takes back. Example: "#1P1500#2P2000" gives 1, because the '#' at index 0
         /// is skipped.
         /// </summary>
-        private int sum(string s)
+        private int servo_count(string s)
         {
             int ind = 0;
             int num = 0;
@@ -264,7 +264,7 @@ namespace USB_Servo_Control
         /// from index 1, so the first character of s is never matched. That '#' must come before
         /// that 'P'. Example: " #1P1500" gives 1 for i = 0.
         /// </summary>
-        private int sort(string s, int i)
+        private int servo_number(string s, int i)
         {
             int a = -1;
             int b = 0;
@@ -275,7 +275,7 @@ namespace USB_Servo_Control
                 b = s.IndexOf("#", b + 1);
                 c = s.IndexOf("P", c + 1);
             }
-            a = System.Convert.ToInt32(s.Substring(b + 1, c - b - 1).Trim());  //get sort 
+            a = System.Convert.ToInt32(s.Substring(b + 1, c - b - 1).Trim());  //get servo number
 
             return a;
         }
@@ -337,14 +337,15 @@ namespace USB_Servo_Control
                 MessageBox.Show("EEPROM initialized successfully！", "System prompt");
             }
             else MessageBox.Show("EEPROM初始化成功！", "系统提示");
-            // Marks the table as ready. first() sets the same flag when the file already exists.
+            // Marks the table as ready. EEPROM_restore() sets the same flag when the file already
+            // exists.
             eeprom = 1;
         }
 
         /// <summary>
         /// Writes block i's labels into row i and stores y in all three columns of row 128, the
-        /// parameter row that first() reads the next start address from. The file is re-read first,
-        /// so other rows keep what is on disk rather than what is on screen.
+        /// parameter row that EEPROM_restore() reads the next start address from. The file is re-read
+        /// first, so other rows keep what is on disk rather than what is on screen.
         /// </summary>
         private void EEPROM_save(int i, int y)
         {
@@ -783,7 +784,7 @@ namespace USB_Servo_Control
         /// Can be called from any thread: off the UI thread it re-posts itself with BeginInvoke and
         /// returns without waiting. sum must be nonzero. Example: pos 3, sum 12 gives 25%.
         /// </summary>
-        private void ShowProcess(int pos, int sum)
+        private void ShowProgress(int pos, int sum)
         {
             if (!this.InvokeRequired)
             {
@@ -792,7 +793,7 @@ namespace USB_Servo_Control
             else
             {
 
-                ShowProgressDelegate spd = new ShowProgressDelegate(ShowProcess);
+                ShowProgressDelegate spd = new ShowProgressDelegate(ShowProgress);
                 this.BeginInvoke(spd, new object[] { pos, sum });
             }
         }

@@ -203,7 +203,7 @@ namespace USB_Servo_Control
 			// This runs even when the dialog is cancelled, so the layout list is rebuilt and reset
 			// to its first entry after every attempt to save.
 			this.comboBox4.Items.Clear();
-			this.second();
+			this.list_layouts();
 			this.comboBox4.SelectedIndex = 0;
 		}
 
@@ -391,7 +391,7 @@ namespace USB_Servo_Control
 					// ASCII gives one byte per character, and the same holds for the position
 					// commands below.
 					this.s.Write(bytes, 0, text.Length);
-					this.ShowProcess(i, 65535);
+					this.ShowProgress(i, 65535);
 					// The pause paces the lines so the board can keep up. The whole loop runs on
 					// the UI thread, so the form does not respond until it ends.
 					Thread.Sleep(20);
@@ -1011,7 +1011,7 @@ namespace USB_Servo_Control
 					dataTable.Rows[i][3] = this.get_pmax(i);
 					// The progress bar goes from 1/32 to 32/32 as the rows are filled. It is reset
 					// to 0 only after a successful save.
-					this.ShowProcess(i + 1, 32);
+					this.ShowProgress(i + 1, 32);
 				}
 				dataSet.Tables.Add(dataTable);
 				SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -1050,7 +1050,7 @@ namespace USB_Servo_Control
 						{
 							MessageBox.Show("保存成功！", "系统提示");
 						}
-						this.ShowProcess(0, 1);
+						this.ShowProgress(0, 1);
 					}
 				}
 			}

@@ -279,12 +279,12 @@ namespace USB_Servo_Control
                         // therefore never begins with '#', which the parsers rely on because they
                         // start searching at index 1.
                         dr.Cells[1].Value = dr.Cells[1].Value + " #" + v + " P" + track(v);
-                        if (sss(v) != "-1")
+                        if (unlocked_offset(v) != "-1")
                         {
                         }
 
                         // The marker text has the form " POS3X=120Y=45", which
-                        // threath_update_position takes apart by fixed offsets. The "X=" and "Y="
+                        // thread_update_position takes apart by fixed offsets. The "X=" and "Y="
                         // spellings must not change.
                         dr.Cells[3].Value = dr.Cells[3].Value + " POS" + v + "X=" + position(v, "x") + "Y=" + position(v, "y");
                     }
@@ -296,7 +296,7 @@ namespace USB_Servo_Control
         }
         /// <summary>
         /// Stops playback. The worker thread checks this flag only at the start of each step, so
-        /// the step already running, including its sleep, finishes first. moveing stays 1 until
+        /// the step already running, including its sleep, finishes first. moving stays 1 until
         /// that thread ends, so a start click in the meantime does nothing.
         /// </summary>
         private void button22_Click(object sender, EventArgs e)
@@ -304,14 +304,14 @@ namespace USB_Servo_Control
             move = false;
         }
         /// <summary>
-        /// The moveing flag makes sure at most one playback thread runs at a time. A second click
+        /// The moving flag makes sure at most one playback thread runs at a time. A second click
         /// while it is 1 does nothing.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
-            if (moveing == 0)
+            if (moving == 0)
             {
-                moveing = 1;
+                moving = 1;
                 move = true;
                 Thread thread = new Thread(new ThreadStart(move_go));
                 thread.Start();
@@ -346,10 +346,10 @@ namespace USB_Servo_Control
                         this.Invoke(new MethodInvoker(delegate { is_step = false; }));
                         s = bias(s);
                         go(s);
-                        ShowProcess(i + 1, dataGridView1.Rows.Count - 1);
+                        ShowProgress(i + 1, dataGridView1.Rows.Count - 1);
                         if (checkBox3.Checked)
                         {
-                            threath_update_position(dataGridView1.Rows[i].Cells[3].Value.ToString());
+                            thread_update_position(dataGridView1.Rows[i].Cells[3].Value.ToString());
                         }
                         // The cell holds text like " T500". Removing "T" leaves " 500", and the
                         // parse accepts the surrounding spaces. The value must fit in a 16-bit
@@ -381,7 +381,7 @@ namespace USB_Servo_Control
                 // Reached both after a stop and after a normal end, so the flag is cleared either
                 // way before the end message is shown.
                 move = false;
-                ShowProcess(0, 1);
+                ShowProgress(0, 1);
                 if (ENGLISH == 1)
                 {
                     this.Invoke(new MethodInvoker(delegate { MessageBox.Show("End of the run！", "System prompt"); }));
@@ -393,7 +393,7 @@ namespace USB_Servo_Control
             }
             this.Invoke(new MethodInvoker(delegate { dataGridView1.Rows[0].Selected = true; }));
             // Cleared last, which allows the next start click to launch a new thread.
-            moveing = 0;
+            moving = 0;
         }
         /// <summary>
         /// Adds each servo's trim to its pulse value in a command string. For example, " #3 P1500
@@ -569,7 +569,7 @@ namespace USB_Servo_Control
         /// Reads the "POS&lt;n&gt;X=&lt;x&gt;Y=&lt;y&gt;" entries for each checked servo and moves
         /// its marker. Servos that have no entry in s are left where they are.
         /// </summary>
-        private void threath_update_position(string s)
+        private void thread_update_position(string s)
         {
             int start = 0;
 
@@ -606,11 +606,11 @@ namespace USB_Servo_Control
                         pn = Convert.ToInt32(s.Substring(end + 2).Trim());
                     }
                     Point newpoint = new Point(sn, pn);
-                    threath_move_position(Convert.ToInt32(box_value), newpoint);
+                    thread_move_position(Convert.ToInt32(box_value), newpoint);
                 }
             }
         }
-        public void LabelValue(Panel pan, System.Drawing.Point value)
+        public void PanelLocation(Panel pan, System.Drawing.Point value)
         {
 
             pan.Location = value;
@@ -631,105 +631,105 @@ namespace USB_Servo_Control
         /// Can be called from the playback thread. BeginInvoke queues the move on the panel's UI
         /// thread without waiting for it. Indexes outside 0 to 31 are ignored.
         /// </summary>
-        private void threath_move_position(int t, Point m)
+        private void thread_move_position(int t, Point m)
         {
             switch (t)
             {
                 case 0:
-                    this.panel0.BeginInvoke(new MyDelegate(LabelValue), panel0, m);
+                    this.panel0.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel0, m);
                     break;
                 case 1:
-                    this.panel1.BeginInvoke(new MyDelegate(LabelValue), panel1, m);
+                    this.panel1.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel1, m);
                     break;
                 case 2:
-                    this.panel2.BeginInvoke(new MyDelegate(LabelValue), panel2, m);
+                    this.panel2.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel2, m);
                     break;
                 case 3:
-                    this.panel3.BeginInvoke(new MyDelegate(LabelValue), panel3, m);
+                    this.panel3.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel3, m);
                     break;
                 case 4:
-                    this.panel4.BeginInvoke(new MyDelegate(LabelValue), panel4, m);
+                    this.panel4.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel4, m);
                     break;
                 case 5:
-                    this.panel5.BeginInvoke(new MyDelegate(LabelValue), panel5, m);
+                    this.panel5.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel5, m);
                     break;
                 case 6:
-                    this.panel6.BeginInvoke(new MyDelegate(LabelValue), panel6, m);
+                    this.panel6.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel6, m);
                     break;
                 case 7:
-                    this.panel7.BeginInvoke(new MyDelegate(LabelValue), panel7, m);
+                    this.panel7.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel7, m);
                     break;
                 case 8:
-                    this.panel8.BeginInvoke(new MyDelegate(LabelValue), panel8, m);
+                    this.panel8.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel8, m);
                     break;
                 case 9:
-                    this.panel9.BeginInvoke(new MyDelegate(LabelValue), panel9, m);
+                    this.panel9.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel9, m);
                     break;
                 case 10:
-                    this.panel10.BeginInvoke(new MyDelegate(LabelValue), panel10, m);
+                    this.panel10.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel10, m);
                     break;
                 case 11:
-                    this.panel11.BeginInvoke(new MyDelegate(LabelValue), panel11, m);
+                    this.panel11.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel11, m);
                     break;
                 case 12:
-                    this.panel12.BeginInvoke(new MyDelegate(LabelValue), panel12, m);
+                    this.panel12.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel12, m);
                     break;
                 case 13:
-                    this.panel13.BeginInvoke(new MyDelegate(LabelValue), panel13, m);
+                    this.panel13.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel13, m);
                     break;
                 case 14:
-                    this.panel14.BeginInvoke(new MyDelegate(LabelValue), panel14, m);
+                    this.panel14.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel14, m);
                     break;
                 case 15:
-                    this.panel15.BeginInvoke(new MyDelegate(LabelValue), panel15, m);
+                    this.panel15.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel15, m);
                     break;
                 case 16:
-                    this.panel16.BeginInvoke(new MyDelegate(LabelValue), panel16, m);
+                    this.panel16.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel16, m);
                     break;
                 case 17:
-                    this.panel17.BeginInvoke(new MyDelegate(LabelValue), panel17, m);
+                    this.panel17.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel17, m);
                     break;
                 case 18:
-                    this.panel18.BeginInvoke(new MyDelegate(LabelValue), panel18, m);
+                    this.panel18.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel18, m);
                     break;
                 case 19:
-                    this.panel19.BeginInvoke(new MyDelegate(LabelValue), panel19, m);
+                    this.panel19.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel19, m);
                     break;
                 case 20:
-                    this.panel20.BeginInvoke(new MyDelegate(LabelValue), panel20, m);
+                    this.panel20.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel20, m);
                     break;
                 case 21:
-                    this.panel21.BeginInvoke(new MyDelegate(LabelValue), panel21, m);
+                    this.panel21.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel21, m);
                     break;
                 case 22:
-                    this.panel22.BeginInvoke(new MyDelegate(LabelValue), panel22, m);
+                    this.panel22.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel22, m);
                     break;
                 case 23:
-                    this.panel23.BeginInvoke(new MyDelegate(LabelValue), panel23, m);
+                    this.panel23.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel23, m);
                     break;
                 case 24:
-                    this.panel24.BeginInvoke(new MyDelegate(LabelValue), panel24, m);
+                    this.panel24.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel24, m);
                     break;
                 case 25:
-                    this.panel25.BeginInvoke(new MyDelegate(LabelValue), panel25, m);
+                    this.panel25.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel25, m);
                     break;
                 case 26:
-                    this.panel26.BeginInvoke(new MyDelegate(LabelValue), panel26, m);
+                    this.panel26.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel26, m);
                     break;
                 case 27:
-                    this.panel27.BeginInvoke(new MyDelegate(LabelValue), panel27, m);
+                    this.panel27.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel27, m);
                     break;
                 case 28:
-                    this.panel28.BeginInvoke(new MyDelegate(LabelValue), panel28, m);
+                    this.panel28.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel28, m);
                     break;
                 case 29:
-                    this.panel29.BeginInvoke(new MyDelegate(LabelValue), panel29, m);
+                    this.panel29.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel29, m);
                     break;
                 case 30:
-                    this.panel30.BeginInvoke(new MyDelegate(LabelValue), panel30, m);
+                    this.panel30.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel30, m);
                     break;
                 case 31:
-                    this.panel31.BeginInvoke(new MyDelegate(LabelValue), panel31, m);
+                    this.panel31.BeginInvoke(new PanelLocationDelegate(PanelLocation), panel31, m);
                     break;
             }
         }
@@ -830,7 +830,7 @@ namespace USB_Servo_Control
                 update(sn, pn);
             }
         }
-        public void TracklValue(TrackBar track, int value)
+        public void TrackValue(TrackBar track, int value)
         {
             track.Value = value;
         }

@@ -264,7 +264,7 @@ namespace USB_Servo_Control
 					// The step text is built as " #c P<pos>" for each checked channel, in the
 					// order the channels are checked.
 					my.Cells[1].Value += " #" + c + " P" + track(c);
-					if (sss(c) != "-1") { }
+					if (unlocked_offset(c) != "-1") { }
 					// Column 3 records the panel's on-screen location as " POSnX=<x>Y=<y>".
 					// update_position reads this exact layout back, so the two must change
 					// together.
@@ -296,7 +296,7 @@ namespace USB_Servo_Control
 					String c = "";
 					c = m;
 					my.Cells[1].Value += " #" + c + " P" + track(c);
-					if (sss(c) != "-1") { }
+					if (unlocked_offset(c) != "-1") { }
 					my.Cells[3].Value += " POS" + c + "X=" + position(c, "x").ToString() + "Y=" + position(c, "y").ToString();
 
 				}
@@ -572,7 +572,7 @@ namespace USB_Servo_Control
 		/// Returns the channel's s value as text while its control is enabled. It returns "-1" when
 		/// the control is disabled or the channel is not in "0"-"31".
 		/// </summary>
-		private String sss(String t)
+		private String unlocked_offset(String t)
 		{
 			int u = 0;
 			switch (t)

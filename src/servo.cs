@@ -11,8 +11,8 @@ namespace USB_Servo_Control
 {
     public partial class servo : Form
     {     
-        public delegate void MyDelegate(Panel pan, Point value);
-        public delegate void MyDelegate_track(TrackBar track, int value);
+        public delegate void PanelLocationDelegate(Panel pan, Point value);
+        public delegate void TrackValueDelegate(TrackBar track, int value);
         public delegate void ShowProgressDelegate(int pos, int sum);
 
         private Point pt;
@@ -24,13 +24,13 @@ namespace USB_Servo_Control
         private int ko = 0;
         private int mask = 0;
         private int ENGLISH = 0;
-        private int moveing = 0;
+        private int moving = 0;
 
         public servo()
         {
             InitializeComponent();
-            first();
-            second();
+            EEPROM_restore();
+            list_layouts();
         }
 
          //异步接收数据

@@ -111,7 +111,7 @@ public class SequenceTests
             var messages = Ui.Answer(() =>
             {
                 Ui.Field<Button>(form, "button7").PerformClick();
-                Ui.WaitFor(() => (most = Math.Max(most, progress.Value)) > 0 && Ui.Field<int>(form, "moveing") == 0);
+                Ui.WaitFor(() => (most = Math.Max(most, progress.Value)) > 0 && Ui.Field<int>(form, "moving") == 0);
             });
             Assert.Equal(new[] { "运行结束！" }, messages);
             Assert.Equal(" #2 P1620 #11 P900  T300\r\n #2 P1820 #11 P900  T300\r\n", File.ReadAllText(Ui.BoardLog));
@@ -156,7 +156,7 @@ public class SequenceTests
                 sent = File.ReadAllText(Ui.BoardLog);
                 // Run again while the stopped step still waits: no second run may start.
                 Ui.Field<Button>(form, "button7").PerformClick();
-                Ui.WaitFor(() => Ui.Field<int>(form, "moveing") == 0 || File.ReadAllText(Ui.BoardLog) != sent);
+                Ui.WaitFor(() => Ui.Field<int>(form, "moving") == 0 || File.ReadAllText(Ui.BoardLog) != sent);
                 Ui.Field<Button>(form, "button22").PerformClick();
             }, count: 2);
             Assert.Equal(sent, File.ReadAllText(Ui.BoardLog));
@@ -176,7 +176,7 @@ public class SequenceTests
             Ui.Field<DataGridView>(form, "dataGridView1").Rows[0].Cells[3].Value = " POS10X=300Y=400 POS1X=100Y=200";
             Ui.Field<CheckBox>(form, "checkBox3").Checked = true;
             Ui.Answer(() => Ui.Field<Button>(form, "button7").PerformClick(), count: 1);
-            Ui.WaitFor(() => Ui.Field<Panel>(form, "panel1").Location == new Point(100, 200) && Ui.Field<int>(form, "moveing") == 0);
+            Ui.WaitFor(() => Ui.Field<Panel>(form, "panel1").Location == new Point(100, 200) && Ui.Field<int>(form, "moving") == 0);
             Assert.Equal(new Point(300, 400), Ui.Field<Panel>(form, "panel10").Location);
             Assert.Equal(new Point(251, 3), Ui.Field<Panel>(form, "panel2").Location);
         });
