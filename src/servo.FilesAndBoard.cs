@@ -298,7 +298,7 @@ namespace USB_Servo_Control
         /// </summary>
         private void button11_Click(object sender, EventArgs e)
         {
-            Point[] buttonS = new Point[] {
+            Point[] locations = new Point[] {
                 new Point (106, 53),
                 new Point(48, 144),
                 new Point(26, 238),
@@ -317,23 +317,23 @@ namespace USB_Servo_Control
                 new Point(60, 480),
                 new Point(90, 480)
            };
-            panel0.Location = buttonS[0];
-            panel1.Location = buttonS[1];
-            panel2.Location = buttonS[2];
-            panel3.Location = buttonS[3];
-            panel4.Location = buttonS[4];
-            panel5.Location = buttonS[5];
-            panel6.Location = buttonS[6];
-            panel7.Location = buttonS[7];
-            panel8.Location = buttonS[8];
-            panel9.Location = buttonS[9];
-            panel10.Location = buttonS[10];
-            panel11.Location = buttonS[11];
-            panel12.Location = buttonS[12];
-            panel13.Location = buttonS[13];
-            panel14.Location = buttonS[14];
-            panel15.Location = buttonS[15];
-            panel16.Location = buttonS[16];
+            panel0.Location = locations[0];
+            panel1.Location = locations[1];
+            panel2.Location = locations[2];
+            panel3.Location = locations[3];
+            panel4.Location = locations[4];
+            panel5.Location = locations[5];
+            panel6.Location = locations[6];
+            panel7.Location = locations[7];
+            panel8.Location = locations[8];
+            panel9.Location = locations[9];
+            panel10.Location = locations[10];
+            panel11.Location = locations[11];
+            panel12.Location = locations[12];
+            panel13.Location = locations[13];
+            panel14.Location = locations[14];
+            panel15.Location = locations[15];
+            panel16.Location = locations[16];
 
             panel13.Visible = false;
             panel14.Visible = false;
@@ -368,7 +368,7 @@ namespace USB_Servo_Control
         /// </summary>
         private void button13_Click(object sender, EventArgs e)
         {
-            Point[] buttonS = new Point[] {
+            Point[] locations = new Point[] {
                 new Point (32, 92),
                 new Point(33, 186),
                 new Point(182, 94),
@@ -387,23 +387,23 @@ namespace USB_Servo_Control
                 new Point(647, 464),
                 new Point(325, 5)
            };
-            panel0.Location = buttonS[0];
-            panel1.Location = buttonS[1];
-            panel2.Location = buttonS[2];
-            panel3.Location = buttonS[3];
-            panel4.Location = buttonS[4];
-            panel5.Location = buttonS[5];
-            panel6.Location = buttonS[6];
-            panel7.Location = buttonS[7];
-            panel8.Location = buttonS[8];
-            panel9.Location = buttonS[9];
-            panel10.Location = buttonS[10];
-            panel11.Location = buttonS[11];
-            panel12.Location = buttonS[12];
-            panel13.Location = buttonS[13];
-            panel14.Location = buttonS[14];
-            panel15.Location = buttonS[15];
-            panel16.Location = buttonS[16];
+            panel0.Location = locations[0];
+            panel1.Location = locations[1];
+            panel2.Location = locations[2];
+            panel3.Location = locations[3];
+            panel4.Location = locations[4];
+            panel5.Location = locations[5];
+            panel6.Location = locations[6];
+            panel7.Location = locations[7];
+            panel8.Location = locations[8];
+            panel9.Location = locations[9];
+            panel10.Location = locations[10];
+            panel11.Location = locations[11];
+            panel12.Location = locations[12];
+            panel13.Location = locations[13];
+            panel14.Location = locations[14];
+            panel15.Location = locations[15];
+            panel16.Location = locations[16];
             panel0.Visible = true;
             panel1.Visible = true;
             panel2.Visible = true;

@@ -114,51 +114,51 @@ namespace USB_Servo_Control
         }
 
         /// <summary>
-        /// Returns channel num's upper pulse limit from the mask_d_ text box, even though the local
-        /// is named pmin. Same range and parse rules as get_pmin.
+        /// Returns channel num's upper pulse limit from the mask_d_ text box. Same range and parse
+        /// rules as get_pmin.
         /// </summary>
         private int get_pmax(int num)
         {
-            int pmin = 0;
+            int pmax = 0;
 
             switch (num)
             {
-                case 0: pmin = System.Convert.ToInt32(mask_d_0.Text); break;
-                case 1: pmin = System.Convert.ToInt32(mask_d_1.Text); break;
-                case 2: pmin = System.Convert.ToInt32(mask_d_2.Text); break;
-                case 3: pmin = System.Convert.ToInt32(mask_d_3.Text); break;
-                case 4: pmin = System.Convert.ToInt32(mask_d_4.Text); break;
-                case 5: pmin = System.Convert.ToInt32(mask_d_5.Text); break;
-                case 6: pmin = System.Convert.ToInt32(mask_d_6.Text); break;
-                case 7: pmin = System.Convert.ToInt32(mask_d_7.Text); break;
-                case 8: pmin = System.Convert.ToInt32(mask_d_8.Text); break;
-                case 9: pmin = System.Convert.ToInt32(mask_d_9.Text); break;
-                case 10: pmin = System.Convert.ToInt32(mask_d_10.Text); break;
-                case 11: pmin = System.Convert.ToInt32(mask_d_11.Text); break;
-                case 12: pmin = System.Convert.ToInt32(mask_d_12.Text); break;
-                case 13: pmin = System.Convert.ToInt32(mask_d_13.Text); break;
-                case 14: pmin = System.Convert.ToInt32(mask_d_14.Text); break;
-                case 15: pmin = System.Convert.ToInt32(mask_d_15.Text); break;
-                case 16: pmin = System.Convert.ToInt32(mask_d_16.Text); break;
-                case 17: pmin = System.Convert.ToInt32(mask_d_17.Text); break;
-                case 18: pmin = System.Convert.ToInt32(mask_d_18.Text); break;
-                case 19: pmin = System.Convert.ToInt32(mask_d_19.Text); break;
-                case 20: pmin = System.Convert.ToInt32(mask_d_20.Text); break;
-                case 21: pmin = System.Convert.ToInt32(mask_d_21.Text); break;
-                case 22: pmin = System.Convert.ToInt32(mask_d_22.Text); break;
-                case 23: pmin = System.Convert.ToInt32(mask_d_23.Text); break;
-                case 24: pmin = System.Convert.ToInt32(mask_d_24.Text); break;
-                case 25: pmin = System.Convert.ToInt32(mask_d_25.Text); break;
-                case 26: pmin = System.Convert.ToInt32(mask_d_26.Text); break;
-                case 27: pmin = System.Convert.ToInt32(mask_d_27.Text); break;
-                case 28: pmin = System.Convert.ToInt32(mask_d_28.Text); break;
-                case 29: pmin = System.Convert.ToInt32(mask_d_29.Text); break;
-                case 30: pmin = System.Convert.ToInt32(mask_d_30.Text); break;
-                case 31: pmin = System.Convert.ToInt32(mask_d_31.Text); break;
+                case 0: pmax = System.Convert.ToInt32(mask_d_0.Text); break;
+                case 1: pmax = System.Convert.ToInt32(mask_d_1.Text); break;
+                case 2: pmax = System.Convert.ToInt32(mask_d_2.Text); break;
+                case 3: pmax = System.Convert.ToInt32(mask_d_3.Text); break;
+                case 4: pmax = System.Convert.ToInt32(mask_d_4.Text); break;
+                case 5: pmax = System.Convert.ToInt32(mask_d_5.Text); break;
+                case 6: pmax = System.Convert.ToInt32(mask_d_6.Text); break;
+                case 7: pmax = System.Convert.ToInt32(mask_d_7.Text); break;
+                case 8: pmax = System.Convert.ToInt32(mask_d_8.Text); break;
+                case 9: pmax = System.Convert.ToInt32(mask_d_9.Text); break;
+                case 10: pmax = System.Convert.ToInt32(mask_d_10.Text); break;
+                case 11: pmax = System.Convert.ToInt32(mask_d_11.Text); break;
+                case 12: pmax = System.Convert.ToInt32(mask_d_12.Text); break;
+                case 13: pmax = System.Convert.ToInt32(mask_d_13.Text); break;
+                case 14: pmax = System.Convert.ToInt32(mask_d_14.Text); break;
+                case 15: pmax = System.Convert.ToInt32(mask_d_15.Text); break;
+                case 16: pmax = System.Convert.ToInt32(mask_d_16.Text); break;
+                case 17: pmax = System.Convert.ToInt32(mask_d_17.Text); break;
+                case 18: pmax = System.Convert.ToInt32(mask_d_18.Text); break;
+                case 19: pmax = System.Convert.ToInt32(mask_d_19.Text); break;
+                case 20: pmax = System.Convert.ToInt32(mask_d_20.Text); break;
+                case 21: pmax = System.Convert.ToInt32(mask_d_21.Text); break;
+                case 22: pmax = System.Convert.ToInt32(mask_d_22.Text); break;
+                case 23: pmax = System.Convert.ToInt32(mask_d_23.Text); break;
+                case 24: pmax = System.Convert.ToInt32(mask_d_24.Text); break;
+                case 25: pmax = System.Convert.ToInt32(mask_d_25.Text); break;
+                case 26: pmax = System.Convert.ToInt32(mask_d_26.Text); break;
+                case 27: pmax = System.Convert.ToInt32(mask_d_27.Text); break;
+                case 28: pmax = System.Convert.ToInt32(mask_d_28.Text); break;
+                case 29: pmax = System.Convert.ToInt32(mask_d_29.Text); break;
+                case 30: pmax = System.Convert.ToInt32(mask_d_30.Text); break;
+                case 31: pmax = System.Convert.ToInt32(mask_d_31.Text); break;
                 default: break;
             }
 
-            return pmin;
+            return pmax;
         }
 
         /// <summary>

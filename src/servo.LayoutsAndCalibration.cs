@@ -14,7 +14,7 @@ namespace USB_Servo_Control
 		{
 			// The panels are placed in a grid of 7 columns, 124 px apart, and rows 85 px apart.
 			// The 32 panels fill four full rows of 7, with the last 4 in a fifth row at y = 343.
-			Point[] array = new Point[]
+			Point[] locations = new Point[]
 			{
 				new Point(3, 3),
 				new Point(127, 3),
@@ -49,38 +49,38 @@ namespace USB_Servo_Control
 				new Point(251, 343),
 				new Point(375, 343)
 			};
-			this.panel0.Location = array[0];
-			this.panel1.Location = array[1];
-			this.panel2.Location = array[2];
-			this.panel3.Location = array[3];
-			this.panel4.Location = array[4];
-			this.panel5.Location = array[5];
-			this.panel6.Location = array[6];
-			this.panel7.Location = array[7];
-			this.panel8.Location = array[8];
-			this.panel9.Location = array[9];
-			this.panel10.Location = array[10];
-			this.panel11.Location = array[11];
-			this.panel12.Location = array[12];
-			this.panel13.Location = array[13];
-			this.panel14.Location = array[14];
-			this.panel15.Location = array[15];
-			this.panel16.Location = array[16];
-			this.panel17.Location = array[17];
-			this.panel18.Location = array[18];
-			this.panel19.Location = array[19];
-			this.panel20.Location = array[20];
-			this.panel21.Location = array[21];
-			this.panel22.Location = array[22];
-			this.panel23.Location = array[23];
-			this.panel24.Location = array[24];
-			this.panel25.Location = array[25];
-			this.panel26.Location = array[26];
-			this.panel27.Location = array[27];
-			this.panel28.Location = array[28];
-			this.panel29.Location = array[29];
-			this.panel30.Location = array[30];
-			this.panel31.Location = array[31];
+			this.panel0.Location = locations[0];
+			this.panel1.Location = locations[1];
+			this.panel2.Location = locations[2];
+			this.panel3.Location = locations[3];
+			this.panel4.Location = locations[4];
+			this.panel5.Location = locations[5];
+			this.panel6.Location = locations[6];
+			this.panel7.Location = locations[7];
+			this.panel8.Location = locations[8];
+			this.panel9.Location = locations[9];
+			this.panel10.Location = locations[10];
+			this.panel11.Location = locations[11];
+			this.panel12.Location = locations[12];
+			this.panel13.Location = locations[13];
+			this.panel14.Location = locations[14];
+			this.panel15.Location = locations[15];
+			this.panel16.Location = locations[16];
+			this.panel17.Location = locations[17];
+			this.panel18.Location = locations[18];
+			this.panel19.Location = locations[19];
+			this.panel20.Location = locations[20];
+			this.panel21.Location = locations[21];
+			this.panel22.Location = locations[22];
+			this.panel23.Location = locations[23];
+			this.panel24.Location = locations[24];
+			this.panel25.Location = locations[25];
+			this.panel26.Location = locations[26];
+			this.panel27.Location = locations[27];
+			this.panel28.Location = locations[28];
+			this.panel29.Location = locations[29];
+			this.panel30.Location = locations[30];
+			this.panel31.Location = locations[31];
 			this.panel0.Visible = true;
 			this.panel1.Visible = true;
 			this.panel2.Visible = true;
@@ -603,112 +603,112 @@ namespace USB_Servo_Control
 		}
 
 		/// <summary>
-		/// This sets the offset control for servo num and returns pwm unchanged. A num outside 0 to
-		/// 31 changes nothing. NumericUpDown.Value throws ArgumentOutOfRangeException when pwm lies
+		/// This sets the offset control for servo num and returns bias unchanged. A num outside 0 to
+		/// 31 changes nothing. NumericUpDown.Value throws ArgumentOutOfRangeException when bias lies
 		/// outside the control's Minimum and Maximum.
 		/// </summary>
-		private int set_bias(int num, int pwm)
+		private int set_bias(int num, int bias)
 		{
 			switch (num)
 			{
 			case 0:
-				this.numericUpDown_s0.Value = pwm;
+				this.numericUpDown_s0.Value = bias;
 				break;
 			case 1:
-				this.numericUpDown_s1.Value = pwm;
+				this.numericUpDown_s1.Value = bias;
 				break;
 			case 2:
-				this.numericUpDown_s2.Value = pwm;
+				this.numericUpDown_s2.Value = bias;
 				break;
 			case 3:
-				this.numericUpDown_s3.Value = pwm;
+				this.numericUpDown_s3.Value = bias;
 				break;
 			case 4:
-				this.numericUpDown_s4.Value = pwm;
+				this.numericUpDown_s4.Value = bias;
 				break;
 			case 5:
-				this.numericUpDown_s5.Value = pwm;
+				this.numericUpDown_s5.Value = bias;
 				break;
 			case 6:
-				this.numericUpDown_s6.Value = pwm;
+				this.numericUpDown_s6.Value = bias;
 				break;
 			case 7:
-				this.numericUpDown_s7.Value = pwm;
+				this.numericUpDown_s7.Value = bias;
 				break;
 			case 8:
-				this.numericUpDown_s8.Value = pwm;
+				this.numericUpDown_s8.Value = bias;
 				break;
 			case 9:
-				this.numericUpDown_s9.Value = pwm;
+				this.numericUpDown_s9.Value = bias;
 				break;
 			case 10:
-				this.numericUpDown_s10.Value = pwm;
+				this.numericUpDown_s10.Value = bias;
 				break;
 			case 11:
-				this.numericUpDown_s11.Value = pwm;
+				this.numericUpDown_s11.Value = bias;
 				break;
 			case 12:
-				this.numericUpDown_s12.Value = pwm;
+				this.numericUpDown_s12.Value = bias;
 				break;
 			case 13:
-				this.numericUpDown_s13.Value = pwm;
+				this.numericUpDown_s13.Value = bias;
 				break;
 			case 14:
-				this.numericUpDown_s14.Value = pwm;
+				this.numericUpDown_s14.Value = bias;
 				break;
 			case 15:
-				this.numericUpDown_s15.Value = pwm;
+				this.numericUpDown_s15.Value = bias;
 				break;
 			case 16:
-				this.numericUpDown_s16.Value = pwm;
+				this.numericUpDown_s16.Value = bias;
 				break;
 			case 17:
-				this.numericUpDown_s17.Value = pwm;
+				this.numericUpDown_s17.Value = bias;
 				break;
 			case 18:
-				this.numericUpDown_s18.Value = pwm;
+				this.numericUpDown_s18.Value = bias;
 				break;
 			case 19:
-				this.numericUpDown_s19.Value = pwm;
+				this.numericUpDown_s19.Value = bias;
 				break;
 			case 20:
-				this.numericUpDown_s20.Value = pwm;
+				this.numericUpDown_s20.Value = bias;
 				break;
 			case 21:
-				this.numericUpDown_s21.Value = pwm;
+				this.numericUpDown_s21.Value = bias;
 				break;
 			case 22:
-				this.numericUpDown_s22.Value = pwm;
+				this.numericUpDown_s22.Value = bias;
 				break;
 			case 23:
-				this.numericUpDown_s23.Value = pwm;
+				this.numericUpDown_s23.Value = bias;
 				break;
 			case 24:
-				this.numericUpDown_s24.Value = pwm;
+				this.numericUpDown_s24.Value = bias;
 				break;
 			case 25:
-				this.numericUpDown_s25.Value = pwm;
+				this.numericUpDown_s25.Value = bias;
 				break;
 			case 26:
-				this.numericUpDown_s26.Value = pwm;
+				this.numericUpDown_s26.Value = bias;
 				break;
 			case 27:
-				this.numericUpDown_s27.Value = pwm;
+				this.numericUpDown_s27.Value = bias;
 				break;
 			case 28:
-				this.numericUpDown_s28.Value = pwm;
+				this.numericUpDown_s28.Value = bias;
 				break;
 			case 29:
-				this.numericUpDown_s29.Value = pwm;
+				this.numericUpDown_s29.Value = bias;
 				break;
 			case 30:
-				this.numericUpDown_s30.Value = pwm;
+				this.numericUpDown_s30.Value = bias;
 				break;
 			case 31:
-				this.numericUpDown_s31.Value = pwm;
+				this.numericUpDown_s31.Value = bias;
 				break;
 			}
-			return pwm;
+			return bias;
 		}
 
 		/// <summary>
