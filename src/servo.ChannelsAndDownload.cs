@@ -979,7 +979,7 @@ namespace USB_Servo_Control
                             // other row is expected to list the same servos in the same order.
                             int offset_num = servo_count(dataGridView1.Rows[0].Cells[1].Value.ToString());      //偏移量个数
                             int step_num = dataGridView1.Rows.Count - 1;       //步数
-                            int eeprom_add = Convert.ToInt32(txtstart.Text.ToString());//存储地址
+                            int eeprom_add = start_eeprom;//存储地址
                             string addr_send = "";//写入地址
                             string first_send = "";//写入动作头
                             string offset_send = "";//写入偏移量
@@ -1090,7 +1090,7 @@ namespace USB_Servo_Control
                                     // Stored position is the grid PWM value plus the bias worked
                                     // out from that servo's offset. The offsets are not sent again
                                     // for each step; they are folded into the positions here.
-                                    b = System.Convert.ToInt32(pwm(dataGridView1.Rows[b1].Cells[1].Value.ToString(), xh)) + get_bias(a[xh]);
+                                    b = pwm(dataGridView1.Rows[b1].Cells[1].Value.ToString(), xh) + get_bias(a[xh]);
 
                                     if (b_eeprom == 30)
                                     {
@@ -1237,8 +1237,8 @@ namespace USB_Servo_Control
                                 // Shows the size and the first and last addresses the action used.
                                 lbl_byte.Text = bytes.ToString();
 
-                                lbl_s.Text = Convert.ToInt32(start_eeprom).ToString();
-                                lbl_e.Text = Convert.ToString(Convert.ToInt32(start_eeprom) + bytes - 1);
+                                lbl_s.Text = start_eeprom.ToString();
+                                lbl_e.Text = Convert.ToString(start_eeprom + bytes - 1);
 
 
                                 // Records where free space now begins after this action.

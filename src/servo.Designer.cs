@@ -474,8 +474,6 @@ partial class servo
     {
         if (comboBox5.SelectedItem.ToString() != "" && comboBox5.SelectedItem.ToString() != "-选择-")
         {
-            DataSet ds = new DataSet();
-            Point p = new Point(0, 0);
             if (comboBox5.SelectedItem.ToString() == "简体")
             {
                 this.button_change();

@@ -277,8 +277,7 @@ namespace USB_Servo_Control
                                 end = System.Convert.ToInt32(s_addr.Substring(e1 + 2, s_addr.Length - (e1 + 2)).Trim());
 
                             checkedListBox1.SetItemChecked(System.Convert.ToInt32(s2), true);
-                            Point aa = new Point(start, end);
-                            move_position(System.Convert.ToInt32(s2), aa);                      
+                            move_position(System.Convert.ToInt32(s2), new Point(start, end));
                         }
                         else
                         {
@@ -453,7 +452,7 @@ namespace USB_Servo_Control
             int start = 256;  
             // Not used by this fixed group; a start address that is not a number is ignored.
             int end;
-            int.TryParse(txtstart.Text.ToString(), out end);
+            int.TryParse(txtstart.Text, out end);
             string sendstr = "";
             byte[] WriteByte;
             int execute_id = Convert.ToInt32(comboBox2.Text);

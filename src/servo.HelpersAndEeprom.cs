@@ -415,7 +415,7 @@ namespace USB_Servo_Control
             {
                 DataSet ds = new DataSet();
                 ds.ReadXml(file);
-                if (s <= Convert.ToInt16(32768 - 11))
+                if (s <= 32768 - 11)
                 {
                     return true;
                 }

@@ -274,19 +274,18 @@ namespace USB_Servo_Control
                     {
                         string box_value = checkedListBox1.CheckedItems[i].ToString();
 
-                        string v = box_value;
                         // Each entry starts with a space, for example " #3 P1500". The row text
                         // therefore never begins with '#', which the parsers rely on because they
                         // start searching at index 1.
-                        dr.Cells[1].Value = dr.Cells[1].Value + " #" + v + " P" + track(v);
-                        if (unlocked_offset(v) != "-1")
+                        dr.Cells[1].Value = dr.Cells[1].Value + " #" + box_value + " P" + track(box_value);
+                        if (unlocked_offset(box_value) != "-1")
                         {
                         }
 
                         // The marker text has the form " POS3X=120Y=45", which
                         // thread_update_position takes apart by fixed offsets. The "X=" and "Y="
                         // spellings must not change.
-                        dr.Cells[3].Value = dr.Cells[3].Value + " POS" + v + "X=" + position(v, "x") + "Y=" + position(v, "y");
+                        dr.Cells[3].Value = dr.Cells[3].Value + " POS" + box_value + "X=" + position(box_value, "x") + "Y=" + position(box_value, "y");
                     }
                     // Stored with a leading " T" so that playback can strip the "T" and parse the
                     // remaining number as milliseconds.
@@ -432,12 +431,12 @@ namespace USB_Servo_Control
                         pn = Convert.ToInt32(s.Substring(p_start + 1, t - p_start - 1).Trim());
                         // Replace rewrites every occurrence of this exact "#n Pm" text, not only
                         // the one at the current position.
-                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString()).ToString();
+                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString());
                     }
                     else
                     {//最后一个S
                         pn = Convert.ToInt32(s.Substring(p_start + 1, end1 - p_start - 1).Trim());
-                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString()).ToString();
+                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString());
                     }
                 }
                 else
@@ -445,12 +444,12 @@ namespace USB_Servo_Control
                     if (end1 == -1)
                     {
                         pn = Convert.ToInt32(s.Substring(p_start + 1, end2 - p_start - 1).Trim());
-                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString()).ToString();
+                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString());
                     }
                     else
                     {
                         pn = Convert.ToInt32(s.Substring(p_start + 1, end1 - p_start - 1).Trim());
-                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString()).ToString();
+                        s = s.Replace("#" + sn.ToString() + " P" + pn.ToString(), "#" + sn.ToString() + " P" + update_p(sn, pn).ToString());
                     }
                 }
 

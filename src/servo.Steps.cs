@@ -258,9 +258,7 @@ namespace USB_Servo_Control
 
 				for (int z = 0; z < checkedListBox1.CheckedItems.Count; z++)
 				{
-					String d = checkedListBox1.CheckedItems[z].ToString();
-					String c = "";
-					c = d;
+					String c = checkedListBox1.CheckedItems[z].ToString();
 					// The step text is built as " #c P<pos>" for each checked channel, in the
 					// order the channels are checked.
 					my.Cells[1].Value += " #" + c + " P" + track(c);
@@ -292,9 +290,7 @@ namespace USB_Servo_Control
 
 				for (int z = 0; z < checkedListBox1.CheckedItems.Count; z++)
 				{
-					String m = checkedListBox1.CheckedItems[z].ToString();
-					String c = "";
-					c = m;
+					String c = checkedListBox1.CheckedItems[z].ToString();
 					my.Cells[1].Value += " #" + c + " P" + track(c);
 					if (unlocked_offset(c) != "-1") { }
 					my.Cells[3].Value += " POS" + c + "X=" + position(c, "x").ToString() + "Y=" + position(c, "y").ToString();

@@ -472,7 +472,7 @@ namespace USB_Servo_Control
         /// </summary>
         private void trackBar0_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p0.Value = (decimal)trackBar0.Value;                        
+            numericUpDown_p0.Value = trackBar0.Value;                        
             // The command is "#<channel> p <position>\r\n", where position is the slider value
             // plus the channel offset in numericUpDown_s0. Example: slider 1500 and offset 20 give
             // "#0 p 1520\r\n". The sum is a decimal, so a fractional offset such as 2.5 yields
@@ -510,7 +510,7 @@ namespace USB_Servo_Control
         /// </summary>
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p1.Value = (decimal)trackBar1.Value;                                   
+            numericUpDown_p1.Value = trackBar1.Value;                                   
             textBox1.Text = "#1 p " + Convert.ToString(trackBar1.Value + numericUpDown_s1.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -534,7 +534,7 @@ namespace USB_Servo_Control
         private void trackBar2_ValueChanged(object sender, EventArgs e)
         {
                         
-            numericUpDown_p2.Value = (decimal)trackBar2.Value;                       
+            numericUpDown_p2.Value = trackBar2.Value;                       
             textBox1.Text = "#2 p " + Convert.ToString(trackBar2.Value + numericUpDown_s2.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -557,7 +557,7 @@ namespace USB_Servo_Control
 
         private void trackBar3_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p3.Value = (decimal)trackBar3.Value;                       
+            numericUpDown_p3.Value = trackBar3.Value;                       
             textBox1.Text = "#3 p " + Convert.ToString(trackBar3.Value + numericUpDown_s3.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -581,7 +581,7 @@ namespace USB_Servo_Control
         private void trackBar4_ValueChanged(object sender, EventArgs e)
         {
            
-            numericUpDown_p4.Value = (decimal)trackBar4.Value;                       
+            numericUpDown_p4.Value = trackBar4.Value;                       
             textBox1.Text = "#4 p " + Convert.ToString(trackBar4.Value + numericUpDown_s4.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -604,7 +604,7 @@ namespace USB_Servo_Control
 
         private void trackBar5_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p5.Value = (decimal)trackBar5.Value;                        
+            numericUpDown_p5.Value = trackBar5.Value;                        
             textBox1.Text = "#5 p " + Convert.ToString(trackBar5.Value + numericUpDown_s5.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -627,7 +627,7 @@ namespace USB_Servo_Control
 
         private void trackBar6_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p6.Value = (decimal)trackBar6.Value;                       
+            numericUpDown_p6.Value = trackBar6.Value;                       
             textBox1.Text = "#6 p " + Convert.ToString(trackBar6.Value + numericUpDown_s6.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -650,7 +650,7 @@ namespace USB_Servo_Control
 
         private void trackBar8_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p8.Value = (decimal)trackBar8.Value;                       
+            numericUpDown_p8.Value = trackBar8.Value;                       
             textBox1.Text = "#8 p " + Convert.ToString(trackBar8.Value + numericUpDown_s8.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -673,7 +673,7 @@ namespace USB_Servo_Control
 
         private void trackBar7_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p7.Value = (decimal)trackBar7.Value;                       
+            numericUpDown_p7.Value = trackBar7.Value;                       
             textBox1.Text = "#7 p " + Convert.ToString(trackBar7.Value + numericUpDown_s7.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -696,7 +696,7 @@ namespace USB_Servo_Control
 
         private void trackBar9_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p9.Value = (decimal)trackBar9.Value;                       
+            numericUpDown_p9.Value = trackBar9.Value;                       
             textBox1.Text = "#9 p " + Convert.ToString(trackBar9.Value + numericUpDown_s9.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -720,7 +720,7 @@ namespace USB_Servo_Control
         private void trackBar10_ValueChanged(object sender, EventArgs e)
         {
             
-            numericUpDown_p10.Value = (decimal)trackBar10.Value;                       
+            numericUpDown_p10.Value = trackBar10.Value;                       
             textBox1.Text = "#10 p " + Convert.ToString(trackBar10.Value + numericUpDown_s10.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -743,7 +743,7 @@ namespace USB_Servo_Control
 
         private void trackBar11_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p11.Value = (decimal)trackBar11.Value;                       
+            numericUpDown_p11.Value = trackBar11.Value;                       
             textBox1.Text = "#11 p " + Convert.ToString(trackBar11.Value + numericUpDown_s11.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -1048,7 +1048,7 @@ namespace USB_Servo_Control
         private void trackBar12_ValueChanged(object sender, EventArgs e)
         {
             
-            numericUpDown_p12.Value = (decimal)trackBar12.Value;
+            numericUpDown_p12.Value = trackBar12.Value;
             textBox1.Text = "#12 p " + Convert.ToString(trackBar12.Value + numericUpDown_s12.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -1071,7 +1071,7 @@ namespace USB_Servo_Control
 
         private void trackBar13_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p13.Value = (decimal)trackBar13.Value;
+            numericUpDown_p13.Value = trackBar13.Value;
             textBox1.Text = "#13 p " + Convert.ToString(trackBar13.Value + numericUpDown_s13.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -1096,7 +1096,7 @@ namespace USB_Servo_Control
 
         private void trackBar14_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p14.Value = (decimal)trackBar14.Value;
+            numericUpDown_p14.Value = trackBar14.Value;
             textBox1.Text = "#14 p " + Convert.ToString(trackBar14.Value + numericUpDown_s14.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -1119,7 +1119,7 @@ namespace USB_Servo_Control
 
         private void trackBar15_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p15.Value = (decimal)trackBar15.Value;
+            numericUpDown_p15.Value = trackBar15.Value;
             textBox1.Text = "#15 p " + Convert.ToString(trackBar15.Value + numericUpDown_s15.Value) + "\r\n";
             if (s.IsOpen == true)
             {
@@ -1142,7 +1142,7 @@ namespace USB_Servo_Control
 
         private void trackBar16_ValueChanged(object sender, EventArgs e)
         {
-            numericUpDown_p16.Value = (decimal)trackBar16.Value;
+            numericUpDown_p16.Value = trackBar16.Value;
             textBox1.Text = "#16 p " + Convert.ToString(trackBar16.Value + numericUpDown_s16.Value) + "\r\n";
             if (s.IsOpen == true)
             {
