@@ -787,7 +787,7 @@ namespace USB_Servo_Control
         }
         #endregion
 
-        #region  10 .  数字更改设置脉宽值
+        #region 数字更改设置脉宽值
         private void numericUpDown_p0_ValueChanged(object sender, EventArgs e)
         {
             // The trackBar throws if the value is outside its range, so the numeric control's
@@ -796,7 +796,7 @@ namespace USB_Servo_Control
         }
         #endregion
 
-        #region 11.  手动调整数字 
+        #region 手动调整数字
         /// <summary>
         /// Double-click toggles whether the numeric box can be edited by hand.
         /// </summary>
